@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+
+
+
+
+namespace Common
+{
+    /// <summary>
+    /// Reads value table lines ("VAL_ id signal key "label" ...") straight from the file text,
+    /// apart from the import library.
+    /// </summary>
+    public class DBC_ValtableManager
+    {
+        static readonly string BeginFlag = "VAL_ ";
+        static readonly char SplitFlag = ' ';
+        List<DBC_Valtable> ValtableList = new List<DBC_Valtable>();
+        public void Init(string fileName)
+        {
+            ValtableList.Clear();
+            var fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+            var reader = new StreamReader(fs, Encoding.Default);
+            try
+            {
+                while (!reader.EndOfStream)
+                {
+                    var sLine = reader.ReadLine();
+                    if (sLine.StartsWith(BeginFlag))
+                    {
+                        // Splitting on single spaces breaks labels with spaces into several
+                        // tokens; the else branch joins them back.
+                        var spanstos = sLine.Split(SplitFlag);
+                        DBC_Valtable temp = new DBC_Valtable();
+                        temp.MsgID = Convert.ToUInt32((spanstos[1]));
+                        temp.SignalName = spanstos[2];
+
+                        int keystemp;
+                        var tempkeyvals = new Dictionary<int, string>();
+                        int lastekeyvals = -1;
+                        // Stops one short of the end so path + 1 stays in range; the last token,
+                        // usually the closing ";", is never read as a key.
+                        for (int path = 3; path < spanstos.Length - 1; path++)
+                        {
+                            if (int.TryParse(spanstos[path], out keystemp))
+                            {
+                                tempkeyvals[keystemp] = spanstos[path + 1].Replace("\"", "");
+                                lastekeyvals = keystemp;
+                                path++;
+                            }
+                            else
+                            {
+
+                                // A text token before any number uses key -1, which has not been
+                                // added, so the lookup throws and the catch ends reading the rest
+                                // of the file.
+                                tempkeyvals[lastekeyvals] = tempkeyvals[lastekeyvals] + " " + spanstos[path].Replace("\"", ""); ;
+
+
+                            }
+
+                        }
+                        temp.KeyValues = tempkeyvals;
+
+                        ValtableList.Add(temp);
+                    }
+
+
+                    //读取每一行数据
+                }
+
+            }
+            catch
+            { }
+
+
+
+            finally
+            {
+                reader.Close();
+                reader.Dispose();
+                fs.Close();
+                reader.Dispose();
+            }
+
+        }
+
+        public bool GetValtable(DBCSignal signal, out DBC_Valtable valtable)
+        {
+            valtable = new DBC_Valtable();
+            if (ValtableList.Count == 0)
+                return false;
+
+            // The stored pnid, with the extended top bit, is compared with the id as written in
+            // the file. ParentMessage must be set, or this throws.
+            var item = ValtableList.Where(v => v.MsgID == signal.ParentMessage.pnid && v.SignalName == signal.Name);
+            if(item == null ||item.Count()==0)
+            {
+                return false;
+            }
+            valtable = item.First();
+            return true;
+        }
+        public void Free()
+        {
+            ValtableList.Clear();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Common
+{
+    /// <summary>
+    /// Exceed fires above the threshold and Beneath fires below it.
+    /// </summary>
+    public enum VDCAlarmCriteria : int
+    {
+        Exceed,
+        Beneath
+    }
+}

@@ -1,0 +1,11 @@
+namespace Common
+{
+    /// <summary>
+    /// A single member, so every value is 0.
+    /// </summary>
+    public enum VDCUnitSoundPressure : int
+    {
+        Pa
+
+    }
+}

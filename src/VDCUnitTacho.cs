@@ -1,0 +1,10 @@
+namespace Common
+{
+    /// <summary>
+    /// A single member, so every value is 0.
+    /// </summary>
+    public enum VDCUnitTacho : int
+    {
+        Rpm
+    }
+}

@@ -1,0 +1,12 @@
+namespace Common
+{
+    /// <summary>
+    /// Seconds is 0 and is the default.
+    /// </summary>
+    public enum VDCUnitTime : int
+    {
+        Seconds,
+        mS
+
+    }
+}

@@ -1,0 +1,12 @@
+namespace Common
+{
+    /// <summary>
+    /// NoVerification is 0, so a default result means not verified.
+    /// </summary>
+    public enum VerificationResult : int
+    {
+        NoVerification,
+        Qualified,
+        DisQualified
+    }
+}
