@@ -55,6 +55,10 @@ namespace Common
             Utils.WriteBuffer(buffer, ref offset, nTotalDecimStages);
             Utils.WriteBuffer(buffer, ref offset, nDecimStageInUse);
         }
+        public void UpdateDSPFormat(ref int offset, byte[] dspModule)
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
         /// <summary> 读取DSP模块的通道头 </summary>
         public void ImportFormDSPFormat(ref int offset, byte[] dspModule)
         {

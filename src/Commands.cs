@@ -1341,6 +1341,11 @@ namespace Common
         Impedance = 1002,
         Power = 1003,
         _Group2 = 2000,
+        /// <summary>
+        /// StringSignalName builds and checks only the types strictly between these two.
+        /// </summary>
+        _BUILD_BEGIN = _Group1,
+        _BUILD_END = _Group2,
     }
 
     public enum StructDataSourceType

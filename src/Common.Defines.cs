@@ -854,7 +854,8 @@ namespace Common
     {
         SingleShot,
         ManualReArm,
-        AutoReArm
+        AutoReArm,
+        OneShot = SingleShot
     }
 
     public enum TriggerCompareType

@@ -10,6 +10,11 @@ namespace Common
         public static string EDM_SPIDER_WRAP_DATA_SWAP_MMF_NAME =
             "EDM_SPIDER_WRAP_DATA_SWAP_MMF_NAME";
         // misc
+        /// <summary>
+        /// The hidden key of the AES helpers Utils.__ and Utils.____. Its value is not part of this
+        /// source, so it stays empty and those helpers refuse.
+        /// </summary>
+        public static readonly string T8_uYZN1 = string.Empty;
         public static readonly string On = "On";
         public static readonly string Off = "Off";
         /// <summary>

@@ -297,6 +297,10 @@ namespace Common
 
         ModuleMIMO3Axis6DOF = 2014,
 
+        ModuleRPMTraceStrain = 2015,
+
+        ModuleRPMTraceShear = 2016,
+
         ModuleCycleCount = 3000,
     }
 

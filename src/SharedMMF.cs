@@ -104,6 +104,21 @@ namespace Common
 
         bool disposedValue;
 
+        protected virtual void Dispose(bool disposing)
+        {
+            if (!disposedValue)
+            {
+                if (disposing)
+                {
+                    _viewAccessor?.Dispose();
+                    _mappedFile?.Dispose();
+                }
+                _viewAccessor = null;
+                _mappedFile = null;
+                disposedValue = true;
+            }
+        }
+
         #endregion
 
         public void Dispose()

@@ -314,7 +314,7 @@ namespace Common
             node.AppendChild(newChild);
         }
 
-        public static XmlNode AddAndReturnChild(XmlNode node, string eleName, object obj)
+        public static XmlNode AddAndReturnChild(XmlNode node, string eleName, object obj = null)
         {
             XmlNode newChild = node.OwnerDocument.CreateElement(eleName);
 

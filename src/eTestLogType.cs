@@ -10,6 +10,7 @@ namespace Common
         Save=2,
         Status=3,
         Error=4,
-        User=5
+        User=5,
+        Normal=6
     }
 }

@@ -9,6 +9,8 @@ namespace Common.Spider
         Vibration,
         Temperature,
         Humidity,
-        StrainGage
+        StrainGage,
+        Acceleration,
+        Velocity
     }
 }

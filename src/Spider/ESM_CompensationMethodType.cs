@@ -1,5 +1,3 @@
-using Spider;
-
 namespace Common.Spider
 {
     /// <summary>

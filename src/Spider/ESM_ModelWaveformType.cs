@@ -1,4 +1,3 @@
-using Spider;
 using System;
 
 namespace Common.Spider

@@ -26,7 +26,7 @@ namespace Common.Spider
 		/// </summary>
 		public string GetName()
 		{
-			return Spider.Utils.Bytes2String((byte[])Name);
+			return Common.Utils.Bytes2String((byte[])Name);
 		}
 		public void ToStruct(Byte[] buffer)
 		{

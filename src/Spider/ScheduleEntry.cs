@@ -1,7 +1,5 @@
-using Common.Properties;
 using System;
 using System.Runtime.Serialization;
-using Common.Configuration;
 
 namespace Common.Spider
 {

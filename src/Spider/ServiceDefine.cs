@@ -602,6 +602,8 @@ namespace Common.Spider
         SDT_SCHEDULE_TIMER_OFF=81, //Stop ScheduleTimer
         SDT_SCHEDULE_START_80N=82, //Start Schedule in 80N, no need higher then 80N
 
+        SDT_PROFILE_ENTRY = 90, //profile
+
         SDT_PRETEST = 106,//Pretest Control
 
         SDT_RS_ENTRY = 110,
