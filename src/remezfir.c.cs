@@ -455,9 +455,9 @@ namespace Common
                 if (all_alt && nExt == (r + 2))
                 {
                     if (Math.Abs(e[foundExt[nExt - 1]]) < Math.Abs(e[foundExt[0]]))
-                        n = foundExt[nExt - 1];
+                        n = nExt - 1;
                     else
-                        n = foundExt[0];
+                        n = 0;
                 }
 
                 // Shifts the later entries down over the removed one.
