@@ -1,6 +1,5 @@
 using System;
 using System.Configuration;
-using System.IO;
 using Common;
 using Xunit;
 
@@ -23,19 +22,22 @@ namespace Common.Tests
         [Fact]
         public void J10_SetterWritesTheExeConfiguration()
         {
-            string file = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath;
+            // Mono caches appSettings after the first read, so the written value is read from the file.
             try
             {
                 AppConfigurationManager.IsSkipCheckMinimumSystemRequirements = true;
-                Assert.True(AppConfigurationManager.IsSkipCheckMinimumSystemRequirements);
-                Assert.Contains("key=\"SkipCheckMinimumSystemRequirements\" value=\"True\"", File.ReadAllText(file));
+                Assert.Equal("True", StoredValue("SkipCheckMinimumSystemRequirements"));
             }
             finally
             {
                 AppConfigurationManager.IsSkipCheckMinimumSystemRequirements = false;
             }
-            // Mono refreshes appSettings once per process, so the second write is checked in the file.
-            Assert.Contains("key=\"SkipCheckMinimumSystemRequirements\" value=\"False\"", File.ReadAllText(file));
+            Assert.Equal("False", StoredValue("SkipCheckMinimumSystemRequirements"));
+        }
+
+        static string StoredValue(string key)
+        {
+            return ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[key].Value;
         }
     }
 }
