@@ -2386,10 +2386,10 @@ namespace Common
         /// These correction-mass movement directions are paired by index with
         /// balanceMovementTypeNames.
         /// </summary>
-        public static readonly BalanceMovement[] balanceMovementTypes = new BalanceMovement[]
+        public static readonly eBalanceMovement[] balanceMovementTypes = new eBalanceMovement[]
 {
-  BalanceMovement.AgainstRotation,
-  BalanceMovement.WithRotation,
+  eBalanceMovement.AgaintRotation,
+  eBalanceMovement.WithRotation,
 };
         /// <summary>
         /// Labels for balanceMovementTypes, in the same order.
@@ -2730,12 +2730,12 @@ namespace Common
         /// <summary>
         /// These averaging types are paired by index with avgTypeNames.
         /// </summary>
-        public static readonly AverageType[] avgTypes = new AverageType[] {                                                                                                                  
-                                                    AverageType.Linear,
-                                                    AverageType.Exponential,
-                                                    AverageType.PeakHold,
-                                                    AverageType.TimeLinear,
-                                                    AverageType.TimeExponential
+        public static readonly SpectrumAverageMode[] avgTypes = new SpectrumAverageMode[] {                                                                                                                  
+                                                    SpectrumAverageMode.Linear,
+                                                    SpectrumAverageMode.Exponential,
+                                                    SpectrumAverageMode.PeakHold,
+                                                    SpectrumAverageMode.TimeLinear,
+                                                    SpectrumAverageMode.TimeExponential
                                                 };
         /// <summary>
         /// Labels for avgTypes, in the same order.
@@ -2753,11 +2753,11 @@ namespace Common
         /// These averaging strategies are paired by index with avgStrategyNames. None comes first
         /// here, while in specAvgTypes it comes last.
         /// </summary>
-        public static readonly AverageStrategy[] avgStrategys = new AverageStrategy[] {                                                       
-                                                                                       AverageStrategy.None,
-                                                                                       AverageStrategy.Exponential,
-                                                                                       AverageStrategy.Linear,
-                                                                                       AverageStrategy.PeakHold
+        public static readonly SpectrumAverageMode[] avgStrategys = new SpectrumAverageMode[] {                                                       
+                                                                                       SpectrumAverageMode.None,
+                                                                                       SpectrumAverageMode.Exponential,
+                                                                                       SpectrumAverageMode.Linear,
+                                                                                       SpectrumAverageMode.PeakHold
                                                 };
         /// <summary>
         /// Labels for avgStrategys, in the same order.

@@ -264,7 +264,7 @@ namespace Common
         }
     }
 
-    public class BalanceMovementTypeList : EnumString<BalanceMovement>
+    public class BalanceMovementTypeList : EnumString<eBalanceMovement>
     {
         public BalanceMovementTypeList()
             : base()
@@ -358,7 +358,7 @@ namespace Common
         }
     }
 
-    public class AverageTypeList : EnumString<AverageType>
+    public class AverageTypeList : EnumString<SpectrumAverageMode>
     {
         public AverageTypeList()
             : base()
@@ -367,7 +367,7 @@ namespace Common
         }
     }
 
-    public class AverageStrategyList : EnumString<AverageStrategy>
+    public class AverageStrategyList : EnumString<SpectrumAverageMode>
     {
         public AverageStrategyList()
             : base()
