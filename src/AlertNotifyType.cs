@@ -1,0 +1,9 @@
+namespace Common
+{
+    public enum AlertNotifyType
+    {
+        Normal,
+        Block,
+        Flash
+    }
+}

@@ -1,0 +1,9 @@
+namespace Common
+{
+    public enum ChannelDirection
+    {
+        X,
+        Y,
+        Z
+    }
+}

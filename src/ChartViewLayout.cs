@@ -1,0 +1,34 @@
+namespace Common
+{
+    public enum ChartViewLayout
+    {
+        MDAGemotry,
+        MDAChannelSetup,
+        MDAHIDrivePoints,
+        MDAHIMeasure,
+        MDADataSelection,
+        MDAFit,
+        MDAAnimation,
+        MDAMIMOFRFOutput,
+        MDAMIMOFRFMeasure,
+        MDASelectBand,
+        MDAStability,
+        MDAFRFSynt,
+        MDATimeAnimation,
+        MDAScope,
+        EMASineMeasure,
+        EMASineSysIdentf,
+        EMASineSysVerif,
+        MDAOMAMeasure,
+        EMACorrAnalysis,
+        EMACOCOMeasure,
+        EMACOCOMeasure_TS,
+        EMANormalModeMeasurement,
+        EMANormalModeSetup,
+        EMACOCOCalculation,
+        VibrationData,
+        WeightData,
+        WeightCalculation,
+        DataGridView
+    }
+}
