@@ -94,20 +94,31 @@ namespace Common
         #endregion
         /// <summary>
         /// bits holds one entry per frame bit, each 0 or 1, ordered from the least significant.
-        /// Bits are put together low first whatever the endianess. Example: bitStart 8, bitLen 4,
-        /// bits 8 to 11 = 1,0,1,0 gives raw 5; with scale 0.5 and offset 10 the value is 12.5.
+        /// Endianess 1 (Intel) puts bits together low first from bitStart. Example: bitStart 8,
+        /// bitLen 4, bits 8 to 11 = 1,0,1,0 gives raw 5; with scale 0.5 and offset 10 the value is
+        /// 12.5. Other values (Motorola) take bitStart as the most significant bit and go down
+        /// through the byte, then on from bit 7 of the next byte.
         /// </summary>
         public void UpdateData(int[] bits)
         {
 
             unscaleedvalue = 0;
-            // bits must have at least bitStart + bitLen entries, or indexing throws.
+            int bit = bitStart;
+            // bits must hold every bit of the signal, or indexing throws.
             for (int path = bitStart; path < bitStart + bitLen; path++)
             {
-                // Shifts are done on int, so signals longer than 31 bits overflow and signedness
-                // is not applied.
-                unscaleedvalue |= bits[path] << (path - bitStart);
+                // Shifts are done on int, so signals longer than 31 bits overflow.
+                if (endianess == 1)
+                    unscaleedvalue |= bits[path] << (path - bitStart);
+                else
+                {
+                    unscaleedvalue = (unscaleedvalue << 1) | bits[bit];
+                    bit = bit % 8 == 0 ? bit + 15 : bit - 1;
+                }
             }
+            // A signed signal's top bit is its sign.
+            if (signedness == 1 && bitLen < 32)
+                unscaleedvalue = unscaleedvalue << (32 - bitLen) >> (32 - bitLen);
             scaleedvalue = scale * unscaleedvalue + offset;
         }
         public DBCSignal Clone()
