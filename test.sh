@@ -7,10 +7,12 @@ dotnet build tests/Common.Tests/Common.Tests.csproj -c Release -nologo -v q -clp
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 xml=$(mktemp)
-mono "$runner" tests/Common.Tests/bin/Release/net48/Common.Tests.dll -noshadow -parallel none -xml "$xml"
+# Mono keeps the registry under $HOME: the tests get a home of their own.
+home=$(mktemp -d)
+HOME="$home" mono "$runner" tests/Common.Tests/bin/Release/net48/Common.Tests.dll -noshadow -parallel none -xml "$xml"
 code=$?
 passed=$(grep -o '<assembly [^>]*' "$xml" | grep -o ' passed="[0-9]*"' | grep -o '[0-9]*' | head -1)
 failed=$(grep -o '<assembly [^>]*' "$xml" | grep -o ' failed="[0-9]*"' | grep -o '[0-9]*' | head -1)
-rm -f "$xml"
+rm -rf "$xml" "$home"
 echo "${passed:-0} passed, ${failed:-0} failed"
 [ "$code" = 0 ] && [ "${passed:-0}" -gt 0 ] && [ "${failed:-0}" = 0 ]
