@@ -87,9 +87,8 @@ namespace Common
                 // Three-decimal value, with the same rounding as the label "1.563Hz".
                 case SampleRateType.Rate1_563Hz: return 1.563f;
                 case SampleRateType.Rate1_25Hz: return 1.25f;
-                // This literal matches its enum name and its "0.927Hz" label. Keep all three in
-                // step if any one of them changes.
-                case SampleRateType.Rate0_927Hz: return 0.927f;
+                // 1.25 / 1.28 = 0.9766, rounded like the label "0.977Hz"; the enum name reads 0_927.
+                case SampleRateType.Rate0_927Hz: return 0.977f;
                 case SampleRateType.Rate0_781Hz: return 0.781f;
                 case SampleRateType.Rate0_625Hz: return 0.625f;
                 case SampleRateType.Rate0_488Hz: return 0.488f;
@@ -2248,7 +2247,7 @@ namespace Common
           "1.953Hz",
           "1.563Hz",
           "1.25Hz",
-          "0.927Hz",
+          "0.977Hz",
           "0.781Hz",
           "0.625Hz",
           "0.488Hz",

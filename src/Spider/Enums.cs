@@ -367,7 +367,7 @@ namespace Common.Spider
     }
     /// <summary>
     /// Measured-quantity labels used with the shared value list in ConstantEnumList. The 19 labels
-    /// here must stay in the same count and order as arrValue_VDCMeasurementQuantity.
+    /// here name the first 19 entries of arrValue_VDCMeasurementQuantity, in the same order.
     /// </summary>
     public class MeasurementQuantityListSTI : EnumString<MeasurementQuantityType>
     {
@@ -378,9 +378,8 @@ namespace Common.Spider
 
         public MeasurementQuantityListSTI()
         {
-            // The count passed is taken from the value array, not from arrString. If the label
-            // array were shorter, the two would fall out of step.
-            base.init(ConstantEnumList.arrValue_VDCMeasurementQuantity.Length, ConstantEnumList.arrValue_VDCMeasurementQuantity, arrString);
+            // The count is taken from arrString, so the values past its last label stay out.
+            base.init(arrString.Length, ConstantEnumList.arrValue_VDCMeasurementQuantity, arrString);
         }
     }
 
