@@ -927,12 +927,12 @@ namespace Common.Spider
         }
 
         /// <summary>
-        /// Vibration, acceleration and velocity count as vibration. Strain gage is kept separate and
-        /// is joined only in IsVibrationOrStrainGage.
+        /// Acceleration and velocity count as vibration. Strain gage is kept separate and is joined
+        /// only in IsVibrationOrStrainGage.
         /// </summary>
         public static bool IsVibration(this ChannelCategory type)
         {
-            return type == ChannelCategory.Vibration || type == ChannelCategory.Acceleration || type == ChannelCategory.Velocity;
+            return type == ChannelCategory.Acceleration || type == ChannelCategory.Velocity;
         }
 
         public static bool IsStrainGage(this ChannelCategory type)
