@@ -451,12 +451,12 @@ namespace Common
                 else if (cell[0].Equals(CommonConstant.limit_id))
                 {
                     isValid = true;
-                    if (!string.IsNullOrEmpty(limitMap.UpLimit))
+                    // The id line belongs to the upper side until the lower name has been read.
+                    if (!string.IsNullOrEmpty(limitMap.UpLimit) && string.IsNullOrEmpty(limitMap.LowLimit))
                     {
                         limitMap.UpID = cell[1];
                         // The guid is matched case-insensitively against limitList. When no match
-                        // is found the boundary is null, and the setter then clears the name and
-                        // id that were just read.
+                        // is found the boundary stays null, and the name and id just read remain.
                         limitMap.UpperBoundary = FindLimitByGuid(limitMap.UpID);
                     }
                     else if (!string.IsNullOrEmpty(limitMap.LowLimit))

@@ -885,28 +885,13 @@ namespace Common
             }
         }
         /// <summary>
-        /// Same as EndSaveWinCE, except the scaling is restored before dB is applied, so dB is
-        /// computed from values already in the original scaling.
+        /// Same as EndSaveWinCE, except the scaling is restored first, while the values are still
+        /// magnitudes, and before dB is applied, so dB is computed from values already in the
+        /// original scaling.
         /// </summary>
         public void EndSaveCSharpe(int oldDBFlag, _SpectrumScalingType oldSpecType, ComplexPart oldCmpt)
         {            
             LimitApplyType applyType = Header.nApplyType;
-            if (applyType == LimitApplyType.FrequencyResponse || applyType == LimitApplyType.LinearSpectrum)
-            {
-                if (oldCmpt == ComplexPart.Real)
-                {
-                    double refVal = 0;
-                    if (Header.bdBValue == 1)
-                    {// 转dB
-                        refVal = GetGainFactor(applyType, Header.nSpectrumScalingType);
-                    }
-                    foreach (LimitSegment seg in SegmentLists)
-                    {
-                        seg.MagPhase2RealImag(refVal);
-                    }
-                    Header.nComplexPart = ComplexPart.Real;
-                }
-            }
             if (applyType == LimitApplyType.AutoPowerSpectrum
                 || applyType == LimitApplyType.OctaveSpectrum)
             {
@@ -924,6 +909,22 @@ namespace Common
                     && oldSpecType != _SpectrumScalingType.EU2Sec_Hz)
                 {
                     SpectrumTypeFromDefault(applyType, oldSpecType);
+                }
+            }
+            if (applyType == LimitApplyType.FrequencyResponse || applyType == LimitApplyType.LinearSpectrum)
+            {
+                if (oldCmpt == ComplexPart.Real)
+                {
+                    double refVal = 0;
+                    if (Header.bdBValue == 1)
+                    {// 转dB
+                        refVal = GetGainFactor(applyType, Header.nSpectrumScalingType);
+                    }
+                    foreach (LimitSegment seg in SegmentLists)
+                    {
+                        seg.MagPhase2RealImag(refVal);
+                    }
+                    Header.nComplexPart = ComplexPart.Real;
                 }
             }
             // dB is applied last, using the restored scaling, so GetGainFactor picks the factor

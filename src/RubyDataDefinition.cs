@@ -377,7 +377,7 @@ namespace Common
         {
             get
             {
-                // WSParameterSet.Size + 2 + 6 × 11 + 4 + 8, that is WSParameterSet.Size + 80
+                // WSParameterSet.Size + 2 + 6 × 13 + 4 + 8, that is WSParameterSet.Size + 92
                 // bytes.
                 return WSParameterSet.Size + sizeof(byte) * 2 + 6 * WSFrameSigHeader.Size + sizeof(short) * 2 + sizeof(int) * 2;
             }
@@ -417,7 +417,7 @@ namespace Common
     }
 
     /// <summary>
-    /// Eleven-byte header describing one signal's x axis and data kind.
+    /// Thirteen-byte header describing one signal's x axis and data kind.
     /// </summary>
     public struct WSFrameSigHeader
     {
@@ -432,7 +432,7 @@ namespace Common
         {
             get
             {
-                // 3 + 2 + 4 × 2 = 11 bytes.
+                // 3 + 2 + 4 × 2 = 13 bytes.
                 return sizeof(byte) * 3 + sizeof(ushort) + sizeof(float) * 2;
             }
         }
