@@ -305,7 +305,7 @@ namespace Common.Tests
             Assert.Equal(10f, saved[0], 3);
             Assert.Equal(104f, after[0], 3);
 
-            // Frequency response: real 3, imag 4 is magnitude 5 at 53.13 degrees; its dB form squares first.
+            // Frequency response: real 3, imag 4 is magnitude 5 at 53.13 degrees.
             float deg = (float)(Math.Atan2(4, 3) * 180 / Math.PI);
             saved = SaveForm(Curve(LimitApplyType.FrequencyResponse, _SpectrumScalingType.Unknown, 0, ComplexPart.Real, 3, 4), out after);
             Assert.Equal(new[] { 5f, deg, 0, 0, 1 }, saved, new FloatTolerance(1e-4f));
@@ -314,6 +314,7 @@ namespace Common.Tests
             saved = SaveForm(Curve(LimitApplyType.LinearSpectrum, _SpectrumScalingType.EUPeak, 0, ComplexPart.Real, 3, 4), out after);
             Assert.Equal(new[] { (float)(5 / Math.Sqrt(2)), deg, 0, eurms, 1 }, saved, new FloatTolerance(1e-4f));
             Assert.Equal(new[] { 3f, 4, 0, (float)_SpectrumScalingType.EUPeak, 0 }, after, new FloatTolerance(1e-4f));
+            // Its dB form squares first: 20 dB with factor 10 is 10.
             saved = SaveForm(Curve(LimitApplyType.FrequencyResponse, _SpectrumScalingType.Unknown, 1, ComplexPart.Mag, 20, 30), out after);
             Assert.Equal(new[] { 10f, 30 }, saved.Take(2), new FloatTolerance(1e-4f));
             Assert.Equal(new[] { 20f, 30 }, after.Take(2), new FloatTolerance(1e-4f));
