@@ -511,6 +511,8 @@ namespace Common.Spider
             var limits0 = channelLimit.EnableNewLimits ? groups.SelectMany(p => p) : channelLimit.dicChanID2ListOfLimitList.SelectMany(p => p.Value);
             foreach (SpiderChannelLimitList limit in limits0)
             {
+                // Time limits that are switched off were not counted above, so they are not sent.
+                if (limit.IsTimeLimit && !limit.IsChannelEnable) continue;
                 bool flag = false;
                 // Only time limits that have no elements are routed to the tail region. Every
                 // other record goes to the main region.
@@ -1989,11 +1991,10 @@ namespace Common.Spider
             ///构造第一个片头及数据
             ProfileHeaderDSP header = new ProfileHeaderDSP();
             header.nNodeNum = 1;
-            // The first size counts realPointL, while the bytes copied count the returned profile
-            // buffer. The two are expected to have the same length.
-            header.nTotalSize = 32 + shockProfile.realPointL.Count * 4;
             header.IsSignal = 1;
             var hdata = shockProfile.GetProfileBuffer(out byRef);
+            // The size counts the points as copied, padded to an even count like the limits.
+            header.nTotalSize = 32 + hdata.Length * 4;
             //构造后面的片头及数据
             ProfileHeaderDSP header1 = new ProfileHeaderDSP();
             header1.nNodeNum = 1;
@@ -2053,9 +2054,9 @@ namespace Common.Spider
             ///构造第一个片头及数据
             ProfileHeaderDSP header = new ProfileHeaderDSP();
             header.nNodeNum = 1;
-            header.nTotalSize = 32 + shockProfile.realPointL.Count * 4;
             header.IsSignal = 1;
             var hdata = shockProfile.GetProfileBufferForShockOnRandom(out byRef);
+            header.nTotalSize = 32 + hdata.Length * 4;
             int n = 32 + hdata.Length * 4;
             byte[] buf2 = new byte[n];
             PF_ProfileHeader2Buff(buf, ref header, 32);
