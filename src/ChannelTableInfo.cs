@@ -296,6 +296,7 @@ namespace Common
         {
             this.Label = Utils.Bytes2String(label);
             nChannelID = wrap.nChannelID;
+            nInputRange = wrap.nInputRange;
             nChannelStatus = wrap.nChannelStatus;
             fHighPassFreq = wrap.fHighPassFreq;
             fCalibGain = wrap.fCalibGain;

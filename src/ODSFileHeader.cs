@@ -267,6 +267,7 @@ namespace Common
             Utils.WriteBuffer(dspModule, ref offset, this.nAoQuantity_TotalNum);
             Utils.WriteBuffer(dspModule, ref offset, this.nAoMesQuantity_TotalNum);
             Utils.WriteBuffer(dspModule, ref offset, this.nSubMatrix_TotalNum);
+            Utils.WriteBuffer(dspModule, ref offset, this.guid.IsEmpty() ? new byte[16] : this.guid.Guid.ToByteArray());
             Utils.WriteBuffer(dspModule, ref offset, this.nReserved2);
             Utils.WriteBuffer(dspModule, ref offset, this.nReserved3);
             Utils.WriteBuffer(dspModule, ref offset, this.nReserved4);
@@ -308,6 +309,7 @@ namespace Common
             Utils.ReadBuffer(dspModule, ref offset, ref this.nAoQuantity_TotalNum);
             Utils.ReadBuffer(dspModule, ref offset, ref this.nAoMesQuantity_TotalNum);
             Utils.ReadBuffer(dspModule, ref offset, ref this.nSubMatrix_TotalNum);
+            this.guid.DSPGuidReadBuffer(dspModule, ref offset);
             Utils.ReadBuffer(dspModule, ref offset, ref this.nReserved2);
             Utils.ReadBuffer(dspModule, ref offset, ref this.nReserved3);
             Utils.ReadBuffer(dspModule, ref offset, ref this.nReserved4);
@@ -778,7 +780,7 @@ namespace Common
 
         /// <summary>
         /// The 16 is the four leading ints. The 4 added after the submatrix matches the 4 bytes
-        /// that Read(byte[]) skips after the submatrix.
+        /// that Write and both Read overloads step over after the submatrix.
         /// </summary>
         public static int Size
         {
@@ -878,6 +880,7 @@ namespace Common
             Utils.ReadBuffer(buffer, ref offset, ref this.nReserved);
             Utils.ReadBuffer(buffer, ref offset, ref this.nReserved1);
             this.submatrix.ImportFormDSPFormat(ref offset, buffer);
+            offset += 4;
             this.x.ImportFormDSPFormat(ref offset, buffer);
             this.y.ImportFormDSPFormat(ref offset, buffer);
             this.MeasQx.ImportFormDSPFormat(ref offset, buffer);
@@ -904,6 +907,7 @@ namespace Common
             Utils.WriteBuffer(buffer, ref offset, this.nReserved);
             Utils.WriteBuffer(buffer, ref offset, this.nReserved1);
             this.submatrix.Export2DSPFormat(ref offset, buffer);
+            offset += 4;
             this.x.Export2DSPFormat(ref offset, buffer);
             this.y.Export2DSPFormat(ref offset, buffer);
             this.MeasQx.Export2DSPFormat(ref offset, buffer);

@@ -189,6 +189,7 @@ namespace Common
         {
             Label = Utils.Bytes2String(label);
             nChannelID = wrap.nChannelID;
+            nInputRange = wrap.nInputRange;
             nChannelStatus = wrap.nChannelStatus;
             fHighPassFreq = wrap.fHighPassFreq;
             fCalibGain = wrap.fCalibGain;

@@ -847,13 +847,14 @@ namespace Common
 
         public static void WriteBuffer(byte[] dest, ref int offset, char[] value, int length)
         {
-            Buffer.BlockCopy(value, 0, dest, offset, value.Length);
+            // One byte a character, as in String2BytesEx; the slot's length bounds the copy.
+            for (int i = 0; i < value.Length && i < length; i++) dest[offset + i] = (byte)value[i];
             offset += length;
         }
 
         public static void ReadBuffer(byte[] src, ref int offset, char[] value, int length)
         {
-            Buffer.BlockCopy(src, offset, value, 0, length);
+            for (int i = 0; i < length; i++) value[i] = (char)src[offset + i];
             offset += length;
         }
 
