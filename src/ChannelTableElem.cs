@@ -28,26 +28,7 @@ namespace Common
         /// </summary>
         public string UIInputMode
         {
-            get
-            {
-                // 0x0010: IEPE；0x0001: 差分，否则单端；0x0002: AC，否则DC
-                if ((0x0010 & nChannelStatus) == 0x0010)
-                    return CommonConstant.inputMode_IEPE;
-                else if ((nChannelStatus & 0x0001) == 0x0001)
-                {
-                    if ((nChannelStatus & 0x0002) == 0x0002)
-                        return CommonConstant.inputMode_ACDifferential;
-                    else
-                        return CommonConstant.inputMode_DCDifferential;
-                }
-                else
-                {
-                    if ((nChannelStatus & 0x0002) == 0x0002)
-                        return CommonConstant.inputMode_ACSingleEnd;
-                    else
-                        return CommonConstant.inputMode_DCSingleEnd;
-                }
-            }
+            get { return new CoCo80XChannelTableElem { nChannelStatus = nChannelStatus }.UIInputMode; }
         }
     }
 }
