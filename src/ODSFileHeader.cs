@@ -288,13 +288,12 @@ namespace Common
 
             char[] name = new char[CommonConstant.MAX_STR_LEN];
             Utils.ReadBuffer(dspModule, ref offset, name, CommonConstant.MAX_STR_LEN);
-            // new string(char[]) keeps every character, including trailing padding. Name and
-            // Description therefore always have length MAX_STR_LEN after import.
-            this.Name = new string(name);
+            // The slot's NUL padding is not part of the text.
+            this.Name = new string(name).TrimEnd('\0');
 
             name = new char[CommonConstant.MAX_STR_LEN];
             Utils.ReadBuffer(dspModule, ref offset, name, CommonConstant.MAX_STR_LEN);
-            this.Description = new string(name);
+            this.Description = new string(name).TrimEnd('\0');
 
             Utils.ReadBuffer(dspModule, ref offset, ref this.tmCreateTime.wYear);
             Utils.ReadBuffer(dspModule, ref offset, ref this.tmCreateTime.wMonth);

@@ -55,6 +55,7 @@ namespace Common
             }
 
             _viewAccessor = _mappedFile.CreateViewAccessor();
+            disposedValue = false;
 
             Debug.WriteLine("====== Start " + ToString());
         }

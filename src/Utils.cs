@@ -847,14 +847,16 @@ namespace Common
 
         public static void WriteBuffer(byte[] dest, ref int offset, char[] value, int length)
         {
-            // One byte a character, as in String2BytesEx; the slot's length bounds the copy.
-            for (int i = 0; i < value.Length && i < length; i++) dest[offset + i] = (byte)value[i];
+            // The text's UTF-8 bytes, as in String2Bytes; the slot's length bounds the copy.
+            byte[] bytes = Encoding.UTF8.GetBytes(value);
+            Buffer.BlockCopy(bytes, 0, dest, offset, Math.Min(bytes.Length, length));
             offset += length;
         }
 
         public static void ReadBuffer(byte[] src, ref int offset, char[] value, int length)
         {
-            for (int i = 0; i < length; i++) value[i] = (char)src[offset + i];
+            char[] chars = Encoding.UTF8.GetChars(src, offset, length);
+            Array.Copy(chars, value, Math.Min(chars.Length, value.Length));
             offset += length;
         }
 

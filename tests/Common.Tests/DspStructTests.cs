@@ -48,6 +48,33 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void TextInByteSlotsReadsBackAsWritten()
+        {
+            AoUnitDSP unit = Unit("m/s²"), unitBack = new AoUnitDSP();
+            SpiderChannelTable table = SpiderTable();
+            SpiderChannelTableElem elem = table.ChannelTableElems[1];
+            elem.Label = "Kanal-Ü 温度";
+            table.ChannelTableElems[1] = elem;
+            var tableBack = new SpiderChannelTable();
+            ODSFileHeader header = FileHeader(), headerBack = new ODSFileHeader();
+            header.Name = "REC_0001";
+            header.Description = "Bob";
+            byte[] buffer = new byte[2048];
+            int written = 0, read = 0;
+            unit.Export2DSPFormat(ref written, buffer);
+            table.Export2DSPFormat(ref written, buffer);
+            header.Export2DSPFormat(ref written, buffer);
+            unitBack.ImportFormDSPFormat(ref read, buffer);
+            tableBack.ImportFormDSPFormat(ref read, buffer);
+            headerBack.ImportFormDSPFormat(ref read, buffer);
+
+            Assert.Equal("m/s²", unitBack.name);
+            Assert.Equal("Kanal-Ü 温度", tableBack.ChannelTableElems[1].Label);
+            Assert.Equal("REC_0001", headerBack.Name);
+            Assert.Equal("Bob", headerBack.Description);
+        }
+
+        [Fact]
         public void NamesLongerThanTheirSlotAreCutAndTheFieldsAfterStayInPlace()
         {
             var quantity = new AoQuantityDSP { name = new string('q', 200), default_datatype = 3, default_rank = 2 };
@@ -561,13 +588,9 @@ namespace Common.Tests
 
             Assert.Equal(336, written);
             Assert.Equal(336, read);
-            // The name keeps its slot's zero padding.
-            Assert.Equal(128, back.Name.Length);
-            Assert.Equal("REC_01", back.Name.TrimEnd('\0'));
             Assert.Equal("Alice", back.Owner);
             Assert.Equal("Shaker run", back.TestNote);
             Assert.Equal("Time", back.TypeString);
-            back.Name = "REC_01";
             Assert.Equal(header, back);
         }
 

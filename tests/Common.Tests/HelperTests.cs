@@ -36,6 +36,19 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void SharedMemoryBlockStartsAndStopsAgain()
+        {
+            var mmf = new SharedMMF("CommonTests_Restart", 16);
+            for (int i = 0; i < 3; i++)
+            {
+                mmf.Start();
+                Assert.True(mmf.IsReady);
+                mmf.Stop();
+                Assert.False(mmf.IsReady);
+            }
+        }
+
+        [Fact]
         public void J12_DictionaryCreatesOneBlockPerKey()
         {
             var blocks = new SharedMMFDictionary<int> { Size = 32 };
