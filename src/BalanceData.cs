@@ -319,13 +319,10 @@ namespace Common
 
         private bool _bLoaded = false;
 
-        /// <summary>
-        /// The setter ignores the value it is given.
-        /// </summary>
         public bool IsLoadedData
         {
             get { return _bLoaded; }
-            set { _bLoaded = false; }
+            set { _bLoaded = value; }
         }
 
         public VDC_GUID Guid { get { return _guid; } }

@@ -253,6 +253,7 @@ namespace Common
                                                   _FilterType.FixedHighPass,
                                                   _FilterType.FixedBandPass,
                                                   _FilterType.FixedBandStop,
+                                                  _FilterType.AllPass,
                                                   };
         /// <summary>
         /// Labels for filterTypes, read by position.

@@ -84,7 +84,7 @@ namespace Common
             // Otherwise the culture current at this call is captured and reused for later
             // formatting and parsing.
             if (shortDateFormat.Contains("MMM") || longDateFormat.Contains("MMM")
-                || longTimeFormat.Contains("tt") || shortDateFormat.Contains("tt"))
+                || longTimeFormat.Contains("tt") || shortTimeFormat.Contains("tt"))
             {
                 FormatInfo = DateTimeFormatInfo.InvariantInfo;
             }

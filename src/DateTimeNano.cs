@@ -43,10 +43,8 @@ namespace Common
         {
             get
             {
-                // Keeps DateTime.Now's milliseconds in _DateTime and sets ms_us_ns to 1. That
-                // breaks the whole-seconds rule of nano form, and IsNanoTime's Debug.Assert checks
-                // exactly that rule.
-                return new DateTimeNano(DateTime.Now, (uint)1);
+                // Whole seconds in _DateTime, the sub-second part in ms_us_ns.
+                return new DateTimeNano(DateTime.Now, true);
             }
         }
 

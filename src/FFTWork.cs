@@ -12,7 +12,7 @@ namespace Common
     public static class FFTWork
     {
         /// <summary>
-        /// Frame size the cached buffers were last built for. Initialize, DFT_Initialize and the
+        /// Frame size the cached FFT buffers were last built for. Initialize and the
         /// inverse/cepstrum paths all compare against this one value, so any of them can invalidate
         /// the others' tables.
         /// </summary>
@@ -132,9 +132,8 @@ namespace Common
             if (size <= 0)
                 throw new ArgumentOutOfRangeException("The frame size should > 0");
 
-            // Uses _inputBufferDFT as its rebuilt marker, so a size already set up by Initialize
-            // still builds the DFT tables on the first DFT call.
-            if (size != _frameSize || _inputBufferDFT == null || _inputBufferDFT.Length != size)
+            // Checks its own window and input buffers, so the FFT paths' _frameSize is left alone.
+            if (_windowData == null || _windowData.Length != size || _inputBufferDFT == null || _inputBufferDFT.Length != size)
             {
                 _windowData = new double[size];
                 GenerateWindow(_windowData, type, size);
@@ -155,9 +154,6 @@ namespace Common
                 _inputBufferDFT = new double[size];
                 _realBufferDFT = new double[size];
                 _imageBufferDFT = new double[size];
-                // Writing _frameSize here makes a later Initialize with the same size skip
-                // rebuilding its FFT buffers.
-                _frameSize = size;
             }
             else
             {

@@ -1186,7 +1186,7 @@ namespace Common
             else if (deviceTypeID >= 710000 && deviceTypeID <= 729999) return SpiderDeviceType.Spider20i;
             else if (deviceTypeID >= 730000 && deviceTypeID <= 749999) return SpiderDeviceType.Spider101i;
             else if (deviceTypeID >= 750000 && deviceTypeID <= 769999) return SpiderDeviceType.Spider20H;
-            else if (deviceTypeID >= 770000 && deviceTypeID <= 789999) return SpiderDeviceType.Spider20E;
+            else if (deviceTypeID >= 770000 && deviceTypeID <= 789999) return SpiderDeviceType.Spider20HE;
             else if (deviceTypeID >= 790000 && deviceTypeID <= 809999) return SpiderDeviceType.Spider80T;
             else if (deviceTypeID >= 810000 && deviceTypeID <= 829999) return SpiderDeviceType.Spider80XV2;
             else if (deviceTypeID >= 830000 && deviceTypeID <= 849999) return SpiderDeviceType.Spider80SGV2;

@@ -253,7 +253,7 @@ namespace Common.Spider
                 }
                 if (InputResult != null && InputResult.Count != 0)
                 {
-                    size = InputResult.Count() * InputResult.FirstOrDefault().Value.Count() * 16;
+                    size += InputResult.Count() * InputResult.FirstOrDefault().Value.Count() * 16;
                 }
                 return size;
             }

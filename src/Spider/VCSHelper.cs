@@ -927,7 +927,7 @@ namespace Common.Spider
 
                         // This may recompute and cache the step count and time on the entry,
                         // depending on the flag.
-                        double time = GetStepSineEntryTime(entryArray[i], recalculateStepSineEntryTime);
+                        double time = GetStepSineEntryTime(ref entryArray[i], recalculateStepSineEntryTime);
 
                         totalSeconds += (float)(time * c);
                         if (maxLevel < entryArray[i].fparam2 * 100)
@@ -962,7 +962,7 @@ namespace Common.Spider
         /// </summary>
         /// <param name="entry"></param>
         /// <returns></returns>
-        public static double GetStepSineEntryTime(ScheduleEntry entry, bool recalculateStepSineEntryTime = true)
+        public static double GetStepSineEntryTime(ref ScheduleEntry entry, bool recalculateStepSineEntryTime = true)
         {
             double time = 0;
             if (recalculateStepSineEntryTime || entry.fparam6 == 0)

@@ -53,6 +53,16 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void LoadedFlagHoldsUntilTheJobIsInitialized()
+        {
+            BalanceData job = DemoJob();
+            job.IsLoadedData = true;
+            Assert.True(job.IsLoadedData);
+            job.Initialize(1);
+            Assert.False(job.IsLoadedData);
+        }
+
+        [Fact]
         public void CurrentStepDataFollowsPlaneCountAndStep()
         {
             BalanceData job = DemoJob();

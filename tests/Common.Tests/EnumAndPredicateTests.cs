@@ -68,6 +68,15 @@ namespace Common.Tests
             Assert.Equal(MeasurementQuantityType.Masss, quantities.Find("质量"));
         }
 
+        [Fact]
+        public void FilterTypesPairEveryLabelWithItsValue()
+        {
+            var pairs = ConstantEnumList.GetEnumPairs(ConstantEnumList.filterTypes, ConstantEnumList.filterTypeNames);
+
+            Assert.Equal(Tuple.Create(_FilterType.AllPass, "All Pass(No Band Filter)"), pairs.Last());
+            Assert.Equal("All Pass(No Band Filter)", new FilterTypeList().Find(_FilterType.AllPass));
+        }
+
         static Type BaseEnumString(Type t)
         {
             for (Type b = t.BaseType; b != null; b = b.BaseType)
@@ -117,7 +126,7 @@ namespace Common.Tests
             Assert.Equal(default(DatabasePlatformType), platforms.Find(null));
             Assert.Equal("", platforms.GetUIString("Oracle"));
 
-            Assert.Empty(ConstantEnumList.GetEnumPairs(ConstantEnumList.filterTypes, ConstantEnumList.filterTypeNames));
+            Assert.Empty(ConstantEnumList.GetEnumPairs(new[] { _FilterType.AllPass }, new string[0]));
             Assert.Empty(ConstantEnumList.GetEnumPairs<int>(null, new string[0]));
         }
 

@@ -33,6 +33,22 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void FftWorksWhateverSizeTheDftUsedBefore()
+        {
+            var signal = new double[1024];
+            for (int i = 0; i < signal.Length; i++)
+                signal[i] = Math.Sin(2 * Math.PI * 64 * i / 1024);
+            double[] expected = new double[1024], result = new double[1024];
+            FFTWork.ComputeRealFFT(expected, signal, _WindowType.Hanning, 1024);
+
+            FFTWork.ComputeRealFFT(new double[512], signal, _WindowType.Hanning, 512);
+            FFTWork.ComputeDFT(new double[1024], signal, _WindowType.Hanning, 1024);
+            Assert.True(FFTWork.ComputeRealFFT(result, signal, _WindowType.Hanning, 1024));
+
+            Assert.Equal(expected, result);
+        }
+
+        [Fact]
         public void J02_RemezLowPassMeetsItsBandEdges()
         {
             double[] h = DesignLowPass(0.1f, 0.15f, 1, 40, 40);

@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using Common;
 using Xunit;
 
@@ -22,6 +24,18 @@ namespace Common.Tests
             Assert.True(later > start);
             Assert.Equal(0.5, DateTimeNano.SubTimeNano(start, later), 9);
             Assert.EndsWith(".300.000.000", later.ToNanoString());
+        }
+
+        [Fact]
+        public void NowSplitsTheCurrentTimeIntoSecondsAndNanoseconds()
+        {
+            DateTime before = DateTime.Now;
+            DateTimeNano now = DateTimeNano.Now;
+            DateTime after = DateTime.Now;
+
+            Assert.Equal(0, now._DateTime.Ticks % TimeSpan.TicksPerSecond);
+            Assert.True(now.IsValidNano);
+            Assert.InRange(now._DateTime.AddTicks(now.ms_us_ns / 100), before, after);
         }
 
         [Fact]
@@ -83,6 +97,23 @@ namespace Common.Tests
             Assert.Equal("2024/01/05 10:30", ((DateTimeNano)time).ToShortDateTime());
             Assert.Equal(new DateTime(2024, 1, 5, 10, 30, 15), DateTimeFormatHelper.Parse("2024/01/05 10:30:15"));
             Assert.Equal(new DateTime(2024, 1, 5), DateTimeFormatHelper.Parse("05 Jan 2024"));
+        }
+
+        [Fact]
+        public void ShortTimeWithAmPmKeepsTheInvariantNames()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
+            try
+            {
+                DateTimeFormatHelper.UpdateDateTimeFormatSetting("en-US", true, "yyyy/MM/dd", "yyyy/MM/dd", "h:mm tt", "HH:mm:ss");
+
+                Assert.Equal("10:30 AM", new DateTime(2024, 1, 5, 10, 30, 0).ToShortTime());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -342,6 +342,13 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void Spider20HEHasItsOwnSerialRange()
+        {
+            Assert.Equal(SpiderDeviceType.Spider20HE, Utils.GetDeviceTypeBySN(SerialOf(770000, 0)));
+            Assert.Equal(SpiderDeviceType.Spider20HE, Utils.GetDeviceTypeBySN(SerialOf(789999, 31)));
+        }
+
+        [Fact]
         public void OutputCountsDependOnTheRoleVersionAndCable()
         {
             Assert.Equal(2, SpiderDeviceType.Spider81B.GetDeviceActualOutputNumber(true));
