@@ -1,10 +1,11 @@
 /* Stand-in for the native DBCImport.dll, which can't be had: the entry points that DBCFile and its
    types call, built by gcc into libDBCImport.so next to Common.dll (src/Common.csproj). */
 
-/* It parses the text of a .dbc file: messages (BO_) with their signals (SG_), the network comment
-   (CM_ "...") and the network name (BA_ "DBName"). Other lines, value tables (VAL_) among them, are
-   stepped over; DBC_ValtableManager reads those itself. One file is held at a time, as the calls
-   take no handle. Message and signal nodes double as the list nodes that the managed side walks. */
+/* It parses the text of a .dbc file: messages (BO_) with their signals (SG_) and their receivers,
+   the network comment (CM_ "...") and the network name (BA_ "DBName"). Value tables (VAL_) are kept
+   as their text, to be written back; DBC_ValtableManager reads them itself. Other lines are stepped
+   over. One file is held at a time, as the calls take no handle. Message and signal nodes double as
+   the list nodes that the managed side walks. */
 
 #include <locale.h>
 #include <stdint.h>
@@ -30,6 +31,7 @@ typedef struct dbc_signal
     double min;
     double max;
     char *unit;
+    char *receivers;        /* as in the file, comma-separated; empty for none */
 } dbc_signal;
 
 typedef struct dbc_message
@@ -55,6 +57,7 @@ typedef struct
 static dbc_message *messages;
 static char *network_name;
 static char *network_comment;
+static char *value_tables;  /* the VAL_ lines as read, each ending with a newline */
 
 /* Parse position in the file text, which ends with a zero. */
 static const char *p;
@@ -79,6 +82,7 @@ static void free_all(void)
             m->signals = s->next;
             free(s->name);
             free(s->unit);
+            free(s->receivers);
             free(s);
         }
         free(m->name);
@@ -87,8 +91,10 @@ static void free_all(void)
     }
     free(network_name);
     free(network_comment);
+    free(value_tables);
     network_name = NULL;
     network_comment = NULL;
+    value_tables = NULL;
 }
 
 /* Within a statement only spaces are skipped, so a statement never runs into the next line. */
@@ -268,6 +274,11 @@ static dbc_signal *parse_signal(void)
     s->unit = read_string();
     if (s->unit == NULL)
         goto fail;
+    skip_space();
+    size_t n = strcspn(p, "\r\n");
+    while (n > 0 && (p[n - 1] == ' ' || p[n - 1] == '\t'))
+        n--;
+    s->receivers = copy_text(p, n);
     return s;
 fail:
     free(s->name);
@@ -326,6 +337,18 @@ static void parse(void)
                 }
             }
             free(attribute);
+        }
+        else if (keyword("VAL_"))
+        {
+            const char *start = p - 4;
+            size_t kept = value_tables ? strlen(value_tables) : 0, n;
+            skip_statement();
+            n = (size_t)(p - start);
+            if (n > 0 && start[n - 1] == '\r')
+                n--;
+            value_tables = realloc(value_tables, kept + n + 2);
+            memcpy(value_tables + kept, start, n);
+            strcpy(value_tables + kept + n, "\n");
         }
         skip_statement();
     }
@@ -498,7 +521,7 @@ int DBCImport_Write(const char *path)
                     format_number(s->offset, offset, sizeof offset), format_number(s->min, min, sizeof min),
                     format_number(s->max, max, sizeof max));
             write_string(f, s->unit);
-            fputs(" Vector__XXX\n", f);
+            fprintf(f, " %s\n", s->receivers[0] ? s->receivers : "Vector__XXX");
         }
     }
     fputs("\n\n", f);
@@ -514,5 +537,7 @@ int DBCImport_Write(const char *path)
         write_string(f, network_name);
         fputs(";\n", f);
     }
+    if (value_tables)
+        fputs(value_tables, f);
     return fclose(f) == 0;
 }

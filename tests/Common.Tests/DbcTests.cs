@@ -110,6 +110,23 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void WrittenFileKeepsValueTablesAndReceivers()
+        {
+            DBCFile dbc = Load(Dbc);
+            string written = Path.Combine(dir, "written.dbc");
+            Assert.True(dbc.Write(written));
+
+            string text = File.ReadAllText(written);
+            Assert.Contains("\"rpm\" Gateway\n", text);
+            Assert.Contains("\"Nm\" Engine\n", text);
+            var tables = new DBC_ValtableManager();
+            tables.Init(written);
+            Assert.True(tables.GetValtable(Signal(dbc, 0x18FEF1FE, "Mode"), out DBC_Valtable table));
+            Assert.Equal(3, table.KeyValues.Count);
+            Assert.Equal("Run fast", table.KeyValues[2]);
+        }
+
+        [Fact]
         public void MissingFileFailsToLoad()
         {
             Assert.False(new DBCFile().Init(Path.Combine(dir, "none.dbc")));
