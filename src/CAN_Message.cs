@@ -90,12 +90,12 @@ namespace Common
             {
                 if (msg.data == null || msg.data.Length < start + length)
                     return null;
-                int v = 0;
+                long v = 0;
                 string s = null;
                 if (signedness == 0)
                 {
                     s = new string(msg.data, start, length);
-                    v = Convert.ToInt32(s, 2);
+                    v = Convert.ToUInt32(s, 2);
                 }
                 else
                 {

@@ -195,6 +195,11 @@ namespace Common.Tests
                 Assert.Null(CAN_Message.GetASCByID(0x7FF, 0, 8, 1, 0, 0));
                 Assert.Null(CAN_Message.GetASCByID(0x1B0, 4, 8, 1, 0, 0));
 
+                // A 32-bit unsigned value keeps its top bit as magnitude.
+                File.WriteAllLines(path, new[] { "3000 0x1C0 Rx d 0x4 0x80000001" });
+                CAN_Message.ASCRead(path);
+                Assert.Equal(new[] { 2147483649.0 }, CAN_Message.GetASCByID(0x1C0, 0, 32, 1, 0, 0)[1]);
+
                 File.WriteAllLines(path, new[] { "1500 0x1A0 Rx d 0x2 0x03" });
                 Assert.ThrowsAny<Exception>(() => CAN_Message.ASCRead(path));
                 Assert.Empty(CAN_Message.Msgs);
