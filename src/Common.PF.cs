@@ -1159,6 +1159,16 @@ namespace Common
     [DllImport("coredll.dll")]
     private extern static bool GetDiskFreeSpaceEx(string directoryName, ref Int64 freeBytesAvailable, ref Int64 totalBytes, ref Int64 totalFreeBytes);
 
+    [DllImport("kernel32.dll", EntryPoint = "GetDiskFreeSpaceEx", CharSet = CharSet.Auto, SetLastError = true)]
+    private extern static bool GetDiskFreeSpaceExDesktop(string directoryName, ref Int64 freeBytesAvailable, ref Int64 totalBytes, ref Int64 totalFreeBytes);
+
+    private static bool QueryDiskFreeSpace(string directoryName, ref Int64 freeBytesAvailable, ref Int64 totalBytes, ref Int64 totalFreeBytes)
+    {
+      if (Environment.OSVersion.Platform == PlatformID.WinCE)
+        return GetDiskFreeSpaceEx(directoryName, ref freeBytesAvailable, ref totalBytes, ref totalFreeBytes);
+      return GetDiskFreeSpaceExDesktop(directoryName, ref freeBytesAvailable, ref totalBytes, ref totalFreeBytes);
+    }
+
     /// <summary>
     /// This is a holder so the three 64-bit out values can be passed by ref to GetDiskFreeSpaceEx;
     /// only one field is read by each caller.
@@ -1178,7 +1188,7 @@ namespace Common
     public static long GetDiskTotalSize(string directoryName)
     {
       DiskFreeSpace diskFreeSpace = new DiskFreeSpace();
-      if (GetDiskFreeSpaceEx(directoryName, ref diskFreeSpace.FreeBytesAvailable, ref diskFreeSpace.TotalBytes, ref diskFreeSpace.TotalFreeBytes))
+      if (QueryDiskFreeSpace(directoryName, ref diskFreeSpace.FreeBytesAvailable, ref diskFreeSpace.TotalBytes, ref diskFreeSpace.TotalFreeBytes))
         return diskFreeSpace.TotalBytes;
       else
         return 0;
@@ -1191,7 +1201,7 @@ namespace Common
     public static long GetDiskFreeSize(string directoryName)
     {
       DiskFreeSpace diskFreeSpace = new DiskFreeSpace();
-      if (GetDiskFreeSpaceEx(directoryName, ref diskFreeSpace.FreeBytesAvailable, ref diskFreeSpace.TotalBytes, ref diskFreeSpace.TotalFreeBytes))
+      if (QueryDiskFreeSpace(directoryName, ref diskFreeSpace.FreeBytesAvailable, ref diskFreeSpace.TotalBytes, ref diskFreeSpace.TotalFreeBytes))
         return diskFreeSpace.FreeBytesAvailable;
       else
         return 0;
