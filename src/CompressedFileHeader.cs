@@ -77,13 +77,14 @@ namespace Common
 
         public static CompressedFileHeader Read(byte[] buffer)
         {
-            // The unmanaged buffer is sized from the input, not from Size. PtrToStructure reads
-            // the struct's own size from the start of it.
+            // The unmanaged buffer is sized from the input, padded with zeros up to Size when the
+            // input is shorter. PtrToStructure reads the struct's own size from the start of it.
+            if (buffer.Length < Size) Array.Resize(ref buffer, Size);
             IntPtr ptr = Marshal.AllocHGlobal(buffer.Length);
             try
             {
-                // The whole buffer is copied before the struct is read. A buffer shorter than the
-                // struct size makes the read run past the copied bytes.
+                // The whole buffer is copied before the struct is read. It is at least the struct
+                // size, so the read stays within the copied bytes.
                 Marshal.Copy(buffer, 0, ptr, buffer.Length);
                 CompressedFileHeader _Header = (CompressedFileHeader)Marshal.PtrToStructure(ptr, typeof(CompressedFileHeader));
                 return _Header;
