@@ -68,8 +68,10 @@ namespace Common
                 byte[] names = Encoding.UTF8.GetBytes(value);
                 if (TestName == null)
                     TestName = new byte[32];
+                else
+                    Array.Clear(TestName, 0, TestName.Length);
                 // Names longer than 32 UTF-8 bytes are truncated, possibly mid-character; a
-                // shorter name only overwrites the leading bytes, so old bytes past it stay.
+                // shorter name is followed by NUL padding.
                 Buffer.BlockCopy(names, 0, TestName, 0, names.Length > 32 ? 32 : names.Length);
             }
         }

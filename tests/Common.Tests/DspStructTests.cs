@@ -365,11 +365,11 @@ namespace Common.Tests
             Assert.Equal(0.25, compressed.generationParameters0);
             Assert.Equal(-4.0, compressed.generationParameters1);
             Assert.Equal("ABCDEFGHIJKLMNOPQRSTUVWXYZ012345", longName);
-            // A shorter name overwrites only the leading bytes; an empty one changes nothing.
-            Assert.Equal("xyCDEFGHIJKLMNOPQRSTUVWXYZ012345", shortName);
+            // A shorter name is padded with NULs; an empty one changes nothing.
+            Assert.Equal("xy", shortName);
             Assert.Equal(shortName, config.Header.Name);
             Assert.Equal(BufferHeader.Size, Marshal.SizeOf(typeof(BufferHeader)));
-            Assert.Equal(Encoding.ASCII.GetBytes("xyCD"), bytes.Skip(32).Take(4));
+            Assert.Equal(new byte[] { (byte)'x', (byte)'y', 0, 0 }, bytes.Skip(32).Take(4));
             Assert.Equal(3, BitConverter.ToInt32(bytes, 64 + 12));
         }
 
