@@ -60,11 +60,11 @@ namespace Common
                 // Value tables are read from the same file the import library loads, so both see
                 // the same text.
                 valtableManager.Init(FileName);
-                byte[] pBin = String2Bytes(szFile, Encoding.Default);
+                byte[] pBin = String2Bytes(szFile + "\0", Encoding.Default);
 
-                // The result of the native init is ignored; a failed load shows up only as an
-                // empty network and message list, while Init still returns true.
-                DBCImport_Init(pBin);
+                // A failed native load makes Init return false.
+                if (!DBCImport_Init(pBin))
+                    return false;
                 network.GetData();
                 GetMessageList();
                 return true;
@@ -75,7 +75,7 @@ namespace Common
 
         public bool Write(string szFile)
         {
-            byte[] pBin = String2Bytes(szFile, Encoding.Default);
+            byte[] pBin = String2Bytes(szFile + "\0", Encoding.Default);
 
             return DBCImport_Write(pBin);
         }
