@@ -30,6 +30,8 @@ namespace Common
                     var sLine = reader.ReadLine();
                     if (sLine.StartsWith(BeginFlag))
                     {
+                        try
+                        {
                         // Splitting on single spaces breaks labels with spaces into several
                         // tokens; the else branch joins them back.
                         var spanstos = sLine.Split(SplitFlag);
@@ -40,13 +42,15 @@ namespace Common
                         int keystemp;
                         var tempkeyvals = new Dictionary<int, string>();
                         int lastekeyvals = -1;
+                        bool inLabel = false;
                         // Stops one short of the end so path + 1 stays in range; the last token,
                         // usually the closing ";", is never read as a key.
                         for (int path = 3; path < spanstos.Length - 1; path++)
                         {
-                            if (int.TryParse(spanstos[path], out keystemp))
+                            if (!inLabel && int.TryParse(spanstos[path], out keystemp))
                             {
                                 tempkeyvals[keystemp] = spanstos[path + 1].Replace("\"", "");
+                                inLabel = spanstos[path + 1].Count(c => c == '"') % 2 == 1;
                                 lastekeyvals = keystemp;
                                 path++;
                             }
@@ -54,9 +58,10 @@ namespace Common
                             {
 
                                 // A text token before any number uses key -1, which has not been
-                                // added, so the lookup throws and the catch ends reading the rest
-                                // of the file.
+                                // added, so the lookup throws and the catch skips this line.
                                 tempkeyvals[lastekeyvals] = tempkeyvals[lastekeyvals] + " " + spanstos[path].Replace("\"", ""); ;
+                                if (spanstos[path].Count(c => c == '"') % 2 == 1)
+                                    inLabel = !inLabel;
 
 
                             }
@@ -65,6 +70,9 @@ namespace Common
                         temp.KeyValues = tempkeyvals;
 
                         ValtableList.Add(temp);
+                        }
+                        catch
+                        { }
                     }
 
 

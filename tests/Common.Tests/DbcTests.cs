@@ -127,6 +127,22 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void ValueLabelsKeepTheirNumbersAndABadLineSkipsOnlyItself()
+        {
+            DBCFile dbc = Load(Dbc);
+            string file = Path.Combine(dir, "tables.dbc");
+            File.WriteAllText(file, "VAL_ 2566844926 Torque low 0 \"Zero\" ;\n" +
+                "VAL_ 2566844926 Mode 0 \"Gear 2 on\" 1 \"Off\" ;\n");
+            var tables = new DBC_ValtableManager();
+            tables.Init(file);
+
+            Assert.False(tables.GetValtable(Signal(dbc, 0x18FEF1FE, "Torque"), out _));
+            Assert.True(tables.GetValtable(Signal(dbc, 0x18FEF1FE, "Mode"), out DBC_Valtable table));
+            Assert.Equal(new[] { 0, 1 }, table.KeyValues.Keys);
+            Assert.Equal("Gear 2 on", table.KeyValues[0]);
+        }
+
+        [Fact]
         public void MissingFileFailsToLoad()
         {
             Assert.False(new DBCFile().Init(Path.Combine(dir, "none.dbc")));
