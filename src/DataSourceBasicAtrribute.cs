@@ -61,6 +61,7 @@ namespace Common
         {
             var df = new DataSourceBasicAtrribute();
 
+            df.nIsInput = nIsInput;
             df.bDisplayCandidate = bDisplayCandidate;
             df.bRecordCandidate = bRecordCandidate;
             df.bSaveCandidate = bSaveCandidate;
