@@ -344,7 +344,7 @@ namespace Common
         { 
             // Hand-kept byte count that has to be updated whenever fields are added, removed or
             // resized.
-            get { return 276; }
+            get { return 280; }
         }
     }
 }
