@@ -415,7 +415,7 @@ namespace Common
                 + separator + srcFilePath);
 
             writer.WriteLine(CommonConstant.LimitDataBeginFlag);
-            // The data block holds the distinct end points, not segments; LoadFromCSV rebuilds
+            // The data block holds the end points in X order, not segments; LoadFromCSV rebuilds
             // segments by joining consecutive points.
             double[][] vals = ToArray();
             if (vals != null)
@@ -612,17 +612,23 @@ namespace Common
             {
                 return null;
             }
-            Dictionary<double, double> values = new Dictionary<double, double>();
-            foreach (LimitSegment segment in SegmentLists)
+            List<double> xs = new List<double>();
+            List<double> ys = new List<double>();
+            foreach (LimitSegment segment in SegmentLists.OrderBy(s => s.BeginX).ThenBy(s => s.EndX))
             {
-                values[segment.BeginX] = segment.BeginY;
-                values[segment.EndX] = segment.EndY;
+                if (xs.Count == 0 || xs[xs.Count - 1] != segment.BeginX || ys[ys.Count - 1] != segment.BeginY)
+                {
+                    xs.Add(segment.BeginX);
+                    ys.Add(segment.BeginY);
+                }
+                xs.Add(segment.EndX);
+                ys.Add(segment.EndY);
             }
             double[][] vals = new double[2][];
-            // Keys and Values of the same dictionary enumerate in matching order, so vals[0][i]
-            // pairs with vals[1][i]; the pairs are not sorted by X.
-            vals[0] = values.Keys.ToArray();
-            vals[1] = values.Values.ToArray();
+            // Points are ordered by X, so vals[0][i] pairs with vals[1][i] and both sides of a
+            // step at one X are kept.
+            vals[0] = xs.ToArray();
+            vals[1] = ys.ToArray();
             return vals;
         }
         /// <summary>

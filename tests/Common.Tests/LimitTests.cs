@@ -123,6 +123,13 @@ namespace Common.Tests
             Assert.Equal("Lower1", next.LimitName);
             Assert.Empty(lines);
             Assert.Null(LimitUnit.LoadFromCSV(lines, ",", ".", " "));
+
+            // Segments added out of X order, with a step at X = 40, come back in X order.
+            var steps = new LimitUnit("Steps", 10) { guid = "g-3" };
+            steps.AddSegment(new LimitSegment(40, 5, 0, 80, 5, 0));
+            steps.AddSegment(new LimitSegment(10, 1, 0, 40, 2, 0));
+            LimitUnit stepsBack = LimitUnit.LoadFromCSV(CsvLines(w => steps.SaveToCSV(w, CultureInfo.InvariantCulture.NumberFormat, ",")), ",", ".", " ");
+            Assert.Equal(new[] { new[] { 10f, 1, 40, 2 }, new[] { 40f, 2, 40, 5 }, new[] { 40f, 5, 80, 5 } }, Points(stepsBack));
         }
 
         [Fact]
