@@ -37,7 +37,16 @@ namespace Common
         #region Override Overload
         public override int GetHashCode()
         {
-            return base.GetHashCode(); ;
+            switch (CacheSignalType)
+            {
+                case CacheSignalType.ByFrameCount:
+                    return FrameCount.GetHashCode();
+                case CacheSignalType.ByTimeLength:
+                    return TimeLength.GetHashCode();
+                case CacheSignalType.ByBufferSize:
+                    return BufferSize.GetHashCode();
+            }
+            return CacheSignalType.GetHashCode();
         }
         /// <summary>
         /// Two settings are equal only when their cache types match and the one field that type

@@ -33,9 +33,8 @@ namespace Common.Spider
 
         public override int GetHashCode()
         {
-            // The hash is based on identity, while Equals compares values. Two items that are
-            // equal can therefore hash differently in hashed collections.
-            return base.GetHashCode();
+            // Built from the pin index, which Equals compares, so equal items hash alike.
+            return PinIndex.GetHashCode();
         }
 
         public override string ToString()
@@ -131,7 +130,7 @@ namespace Common.Spider
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ShowPulseCount.GetHashCode();
         }
 
         public override bool Equals(object obj)

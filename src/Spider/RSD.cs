@@ -298,7 +298,7 @@ namespace Common.Spider
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return StartFreq.GetHashCode() ^ EndFreq.GetHashCode();
         }
 
         public void CopyTo(RSDConditions dest)
