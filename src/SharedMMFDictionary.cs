@@ -6,16 +6,24 @@ namespace Common
     {
         public int Size { get; set; } = 256 * 1024 * 1024;
 
+        private readonly object createLock = new object();
+
         public SharedMMF Get(T key, bool createIfNotExists=true)
         {
             if (!this.TryGetValue(key, out var mmfImw))
             {
                 if (createIfNotExists)
                 {
-                    mmfImw = new SharedMMF($"EDM_SHARED_MMF_{key}") { Size = Size };
-                    mmfImw.Start();
-                    var b = TryAdd(key, mmfImw);
-                    System.Diagnostics.Debug.Assert(b);
+                    lock (createLock)
+                    {
+                        if (!this.TryGetValue(key, out mmfImw))
+                        {
+                            mmfImw = new SharedMMF($"EDM_SHARED_MMF_{key}") { Size = Size };
+                            mmfImw.Start();
+                            var b = TryAdd(key, mmfImw);
+                            System.Diagnostics.Debug.Assert(b);
+                        }
+                    }
                 }
             }
 
