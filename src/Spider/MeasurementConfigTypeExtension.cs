@@ -215,6 +215,7 @@ namespace Common.Spider
                 case MeasurementConfigType.THV_Random:
                 case MeasurementConfigType.THV_RORSOR:
                 case MeasurementConfigType.THV_Sine:
+                case MeasurementConfigType.THV_SineOscillator:
                 case MeasurementConfigType.THV_RSTD:
                 case MeasurementConfigType.THV_MultiSine:
                 case MeasurementConfigType.THV_Shock:

@@ -202,6 +202,8 @@ namespace Common.Tests
             Assert.True(SoftwareMode.SPIDER_VCS.IsSubTestType(MeasurementConfigType.VCS_Random));
             Assert.False(SoftwareMode.SPIDER_VCS.IsSubTestType(MeasurementConfigType.THV_Random));
             Assert.True(SoftwareMode.SPIDER_THV.IsSubTestType(MeasurementConfigType.THV_Random));
+            Assert.True(SoftwareMode.SPIDER_THV.IsSubTestType(MeasurementConfigType.THV_SineOscillator));
+            Assert.False(SoftwareMode.SPIDER_VCS.IsSubTestType(MeasurementConfigType.THV_SineOscillator));
             Assert.False(SoftwareMode.SPIDER_SSQ.IsSubTestType(MeasurementConfigTypeEx.DSA_FFT));
             Assert.False(SoftwareMode.GRS.IsSubTestType(MeasurementConfigType.CSA_FFT));
         }
