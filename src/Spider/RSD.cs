@@ -287,6 +287,7 @@ namespace Common.Spider
                 MinDeltaFreq == op.MinDeltaFreq &&
                 MaxPeakNumber == op.MaxPeakNumber &&
                 IsHighestMagnitude == op.IsHighestMagnitude &&
+                IsPeak == op.IsPeak &&
                 PhaseValue == op.PhaseValue &&
                 IsSearchByAmplitude == op.IsSearchByAmplitude &&
                 IsSearchByPhase == op.IsSearchByPhase &&
