@@ -300,11 +300,11 @@ namespace Common.Spider
                     double tempTime = 0;
                     // param1 steps each add a hold of param0 plus a ramp of |fparam1 * 60 /
                     // fparam4|, and one final hold is added after the loop. If fparam4 is 0 the
-                    // ramp term is infinite, and the int cast of that value is undefined.
+                    // ramp term is dropped instead of dividing by zero.
                     for (int i = 0; i < param1; i++)
                     {
                         tempTime += param0;
-                        tempTime += Math.Abs(fparam1 * 60 / fparam4);
+                        tempTime += (fparam4 != 0) ? Math.Abs(fparam1 * 60 / fparam4) : 0;
                     }
                     tempTime += param0;
                     // Rounding happens once on the summed double, so fractional ramp times
