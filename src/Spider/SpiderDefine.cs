@@ -219,9 +219,10 @@ namespace Common.Spider
                 byte[] buff = Encoding.UTF8.GetBytes(value);
                 if (szName == null)
                     szName = new byte[32];
+                else
+                    Array.Clear(szName, 0, szName.Length);
                 // Longer names are cut at 32 bytes, which can split a multi-byte UTF-8 character.
-                // A shorter name overwrites only its own length, so bytes left from a longer
-                // previous name stay in the buffer.
+                // The buffer is cleared first, so no bytes from a longer previous name remain.
                 Buffer.BlockCopy(buff, 0, szName, 0, buff.Length > 32 ? 32 : buff.Length);
             }
         }
