@@ -252,10 +252,18 @@ namespace Common.Spider
         private const int ARRAY_SIZE2 = 2048;
         public void ImportFromDSPFormat(byte[] buffer)
         {
-            IntPtr ptr = Marshal.UnsafeAddrOfPinnedArrayElement(buffer, 0);
-            // PtrToStructure builds a new struct with freshly allocated arrays and replaces this
-            // as a whole. The buffer must be at least 147,488 bytes.
-            this = (RAWDATAFRAMEBUFFER_TI)Marshal.PtrToStructure(ptr, typeof(RAWDATAFRAMEBUFFER_TI));
+            GCHandle handle = GCHandle.Alloc(buffer, GCHandleType.Pinned);
+            try
+            {
+                IntPtr ptr = Marshal.UnsafeAddrOfPinnedArrayElement(buffer, 0);
+                // PtrToStructure builds a new struct with freshly allocated arrays and replaces this
+                // as a whole. The buffer must be at least 147,488 bytes.
+                this = (RAWDATAFRAMEBUFFER_TI)Marshal.PtrToStructure(ptr, typeof(RAWDATAFRAMEBUFFER_TI));
+            }
+            finally
+            {
+                handle.Free();
+            }
         }
     }
 }
