@@ -3,11 +3,11 @@ using System;
 namespace Common.Spider
 {
     /// <summary>
-    /// ByteSize is 52 dwords, which is 208 bytes. Each group of fields runs over indices 1 to 10.
+    /// ByteSize is 60 dwords, which is 240 bytes. Each group of fields runs over indices 1 to 10.
     /// </summary>
     public struct THVORIGDATAINFO
     {
-        public const int ByteSize = 52 * sizeof(uint);
+        public const int ByteSize = 60 * sizeof(uint);
 
         public Int32 nOrigData1;
         public Int32 nOrigData2;
