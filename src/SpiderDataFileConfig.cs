@@ -221,7 +221,7 @@ namespace Common
 
         /// <summary>
         /// Finds the first entry whose lookup lands on fileIndex, removes it, and drops the
-        /// dictionary key for that position. Later entries shift down by one.
+        /// dictionary key for that position. Later entries and their keys shift down by one.
         /// </summary>
         public bool RemoveFileElem(int fileIndex)
         {
@@ -246,6 +246,7 @@ namespace Common
                 {
                     fileIndexDict.Remove(targetIndex);
                 }
+                fileIndexDict = fileIndexDict.ToDictionary(kv => kv.Key > targetIndex ? kv.Key - 1 : kv.Key, kv => kv.Value);
 
                 this.fileList = fileList.ToArray();
 

@@ -112,8 +112,12 @@ namespace Common.Tests
             SpiderFileListElem first = read.fileList[0];
             SpiderFileListElem second = read.fileList[1];
             Assert.Equal(1, read.FindFileIndex(ref second));
+            read.MarkIndexFlag(1, false);
             Assert.True(read.RemoveFileElem(0));
             Assert.Equal(1, read.FileCount);
+            // The deleted flag moves down with its entry.
+            Assert.True(read.IsElementMarkAsDeleted(0));
+            Assert.False(read.IsElementExists(1));
             Assert.Equal(-1, read.FindFileIndex(ref first));
             Assert.Equal(0, read.FindFileIndex(ref second));
             Assert.False(read.RemoveFileElem(1));
