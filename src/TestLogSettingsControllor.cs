@@ -366,9 +366,9 @@ namespace Common
                             DateTime time1 = DateTime.Parse(item.logTime);
                             if (!TimeFormatSetting.Current.IsUTC)
                             {
-                                // Only the standard offset is added, so daylight saving time is
-                                // not taken into account.
-                                time1 = time1.Add(TimeZoneInfo.Local.BaseUtcOffset);
+                                // The local offset in effect at that time is added, so daylight
+                                // saving time is taken into account.
+                                time1 = time1.Add(TimeZoneInfo.Local.GetUtcOffset(DateTime.SpecifyKind(time1, DateTimeKind.Utc)));
                             };
                             // Rewrites the time as month-day-year, hours:minutes:seconds, the same
                             // layout Init uses.
@@ -379,9 +379,13 @@ namespace Common
                     else
                     {
 
-                        // This position is not clamped. If beginIndex + count is more records than
-                        // the file holds, the position falls before the start, the seek fails and
-                        // the method returns an empty list.
+                        // If beginIndex + count is more records than the file holds, the count is
+                        // reduced so the position does not fall before the first record.
+                        long total = (fs.Length - 8) / size;
+                        if (beginIndex + count > total)
+                        {
+                            count = (int)Math.Max(0, total - beginIndex);
+                        }
                         long position = fs.Length - beginIndex * size - size * count;
                         reader.BaseStream.Seek(position, SeekOrigin.Begin);
                         for (int i = 0; i < count; i++)
@@ -392,7 +396,7 @@ namespace Common
                             DateTime time1 = DateTime.Parse(item.logTime);
                             if (!TimeFormatSetting.Current.IsUTC)
                             {
-                                time1 = time1.Add(TimeZoneInfo.Local.BaseUtcOffset);
+                                time1 = time1.Add(TimeZoneInfo.Local.GetUtcOffset(DateTime.SpecifyKind(time1, DateTimeKind.Utc)));
                             };
                             item.logTime = string.Format("{0}-{1}-", time1.Month, time1.Day) + string.Format("{0:yyyy, HH:mm:ss}", time1);
                             // Each later record is inserted at the front, so the list ends up

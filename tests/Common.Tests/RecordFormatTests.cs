@@ -94,7 +94,7 @@ namespace Common.Tests
         {
             if (!TimeFormatSetting.Current.IsUTC)
             {
-                time = time.Add(TimeZoneInfo.Local.BaseUtcOffset);
+                time = time.Add(TimeZoneInfo.Local.GetUtcOffset(DateTime.SpecifyKind(time, DateTimeKind.Utc)));
             }
             return string.Format("{0}-{1}-", time.Month, time.Day) + string.Format("{0:yyyy, HH:mm:ss}", time);
         }
@@ -117,6 +117,7 @@ namespace Common.Tests
             Assert.Equal(new object[] { eTestLogSource.GPS, eTestLogType.Error, 1.5f, -2f, "start message", "m3", "m4" },
                 new object[] { first.Source, first.LogType, first.msg1, first.msg2, first.logMessage, first.msg3, first.msg4 });
             Assert.Equal(new[] { "stop", "save" }, log.ReadlistTestLog(path, 0, 2, false).Select(i => i.logEvent));
+            Assert.Equal(new[] { "stop", "save", "start" }, log.ReadlistTestLog(path, isASC: false).Select(i => i.logEvent));
             Assert.Equal(new[] { "save" }, log.ReadlistTestLog(path, 1, 1).Select(i => i.logEvent));
         }
 
