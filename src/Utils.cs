@@ -974,7 +974,10 @@ namespace Common
             string[] arrData = dataString.Split(' ');
             foreach (string s in arrData)
             {
-                lstData.Add((T)Convert.ChangeType(s, typeof(T), CultureInfo.InvariantCulture));
+                if (!string.IsNullOrEmpty(s))
+                {
+                    lstData.Add((T)Convert.ChangeType(s, typeof(T), CultureInfo.InvariantCulture));
+                }
             }
 
             return lstData.ToArray();
