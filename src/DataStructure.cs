@@ -871,26 +871,26 @@ namespace Common
         /// </summary>
         public bool Read(BinaryReader reader)
         {
-            this.ActionType = (eActionType)((int)reader.ReadInt32());
-            this.IsValid = (int)reader.ReadInt32();
+            this.ActionType = (eActionType)reader.ReadInt32();
+            this.IsValid = reader.ReadInt32();
 
-            this.Param1 = (float)reader.ReadSingle();
-            this.Param2 = (float)reader.ReadSingle();
-            this.Param3 = (float)reader.ReadSingle();
-            this.Param4 = (float)reader.ReadSingle();
-            this.Param5 = (float)reader.ReadSingle();
-            this.Param6 = (float)reader.ReadSingle();
-            this.Param7 = (float)reader.ReadSingle();
-            this.Param8 = (float)reader.ReadSingle();
+            this.Param1 = reader.ReadSingle();
+            this.Param2 = reader.ReadSingle();
+            this.Param3 = reader.ReadSingle();
+            this.Param4 = reader.ReadSingle();
+            this.Param5 = reader.ReadSingle();
+            this.Param6 = reader.ReadSingle();
+            this.Param7 = reader.ReadSingle();
+            this.Param8 = reader.ReadSingle();
 
-            this.Param9 = (int)reader.ReadInt32();
-            this.Param10 = (int)reader.ReadInt32();
-            this.Param11 = (int)reader.ReadInt32();
-            this.Param12 = (int)reader.ReadInt32();
-            this.Param13 = (int)reader.ReadInt32();
-            this.Param14 = (int)reader.ReadInt32();
-            this.Param15 = (int)reader.ReadInt32();
-            this.Param16 = (int)reader.ReadInt32();
+            this.Param9 = reader.ReadInt32();
+            this.Param10 = reader.ReadInt32();
+            this.Param11 = reader.ReadInt32();
+            this.Param12 = reader.ReadInt32();
+            this.Param13 = reader.ReadInt32();
+            this.Param14 = reader.ReadInt32();
+            this.Param15 = reader.ReadInt32();
+            this.Param16 = reader.ReadInt32();
 
             // ReadChars returns fewer characters when the stream ends early, so these arrays are
             // not guaranteed to hold 64 entries.
@@ -899,7 +899,7 @@ namespace Common
             this.Param19 = reader.ReadChars(64);
             this.Param20 = reader.ReadChars(64);
 
-            this.Status = (int)reader.ReadInt32();
+            this.Status = reader.ReadInt32();
 
             return true;
         }
@@ -982,31 +982,31 @@ namespace Common
         /// </summary>
         public bool Read(BinaryReader reader)
         {
-            this.EventType = (eEventType)((int)reader.ReadInt32());
-            this.Enable = (bool)reader.ReadBoolean();
-            this.Status = (int)reader.ReadInt32();
-            this.Priority = (int)reader.ReadInt32();
+            this.EventType = (eEventType)reader.ReadInt32();
+            this.Enable = reader.ReadBoolean();
+            this.Status = reader.ReadInt32();
+            this.Priority = reader.ReadInt32();
 
-            this.Param1 = (float)reader.ReadSingle();
-            this.Param2 = (float)reader.ReadSingle();
-            this.Param3 = (float)reader.ReadSingle();
-            this.Param4 = (float)reader.ReadSingle();
-            this.Param5 = (float)reader.ReadSingle();
-            this.Param6 = (float)reader.ReadSingle();
-            this.Param7 = (float)reader.ReadSingle();
-            this.Param8 = (float)reader.ReadSingle();
+            this.Param1 = reader.ReadSingle();
+            this.Param2 = reader.ReadSingle();
+            this.Param3 = reader.ReadSingle();
+            this.Param4 = reader.ReadSingle();
+            this.Param5 = reader.ReadSingle();
+            this.Param6 = reader.ReadSingle();
+            this.Param7 = reader.ReadSingle();
+            this.Param8 = reader.ReadSingle();
 
-            this.Param9 = (int)reader.ReadInt32();
-            this.Param10 = (int)reader.ReadInt32();
-            this.Param11 = (int)reader.ReadInt32();
-            this.Param12 = (int)reader.ReadInt32();
-            this.Param13 = (int)reader.ReadInt32();
-            this.Param14 = (int)reader.ReadInt32();
-            this.Param15 = (int)reader.ReadInt32();
-            this.Param16 = (int)reader.ReadInt32();
+            this.Param9 = reader.ReadInt32();
+            this.Param10 = reader.ReadInt32();
+            this.Param11 = reader.ReadInt32();
+            this.Param12 = reader.ReadInt32();
+            this.Param13 = reader.ReadInt32();
+            this.Param14 = reader.ReadInt32();
+            this.Param15 = reader.ReadInt32();
+            this.Param16 = reader.ReadInt32();
 
             // A count of zero or less reads no actions and goes straight on to CurActionIndex.
-            int count = (int)reader.ReadInt32();
+            int count = reader.ReadInt32();
             if (count > 0)
             {
                 for (int i = 0; i < count; i++)
@@ -1019,7 +1019,7 @@ namespace Common
                     this.ActionList.Add(action);
                 }
             }
-            this.CurActionIndex = (int)reader.ReadInt32();
+            this.CurActionIndex = reader.ReadInt32();
             return true;
         }
     }
