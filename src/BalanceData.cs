@@ -79,7 +79,7 @@ namespace Common
             vdc_guid = new VDC_GUID();
             vdc_guid.Init();
 
-            vdc_guid.nData1 = (uint)((uint)bytes[3] << 24 | (uint)bytes[2] << 16 | (uint)bytes[1] << 8 | bytes[0]);
+            vdc_guid.nData1 = (uint)bytes[3] << 24 | (uint)bytes[2] << 16 | (uint)bytes[1] << 8 | bytes[0];
             vdc_guid.Data2 = (ushort)(bytes[5] << 8 | bytes[4]);
             vdc_guid.Data3 = (ushort)(bytes[7] << 8 | bytes[6]);
 
@@ -192,7 +192,7 @@ namespace Common
             for (nloop = 0; nloop < NAME_LEN; nloop++)
             {
                 // All 64 slots are always read, whatever the stored text length was.
-                cDummy[nloop] = (char)BitConverter.ToChar(dataBuffer, offset);
+                cDummy[nloop] = BitConverter.ToChar(dataBuffer, offset);
                 offset += sizeof(short);
             }
             _strCreateTime = new string(cDummy);
@@ -204,7 +204,7 @@ namespace Common
 
             for (nloop = 0; nloop < NAME_LEN; nloop++)
             {
-                cDummy[nloop] = (char)BitConverter.ToChar(dataBuffer, offset);
+                cDummy[nloop] = BitConverter.ToChar(dataBuffer, offset);
                 offset += sizeof(short);
             }
             _projectName = new string(cDummy);
@@ -726,7 +726,7 @@ namespace Common
 
             for (nloop = 0; nloop < BalanceFileHeader.NAME_LEN; nloop++)
             {
-                cDummy[nloop] = (char)BitConverter.ToChar(dataBuffer, offset);
+                cDummy[nloop] = BitConverter.ToChar(dataBuffer, offset);
                 offset += sizeof(short);
             }
             _strCreateTime = new string(cDummy);
@@ -736,7 +736,7 @@ namespace Common
 
             for (nloop = 0; nloop < BalanceFileHeader.NAME_LEN; nloop++)
             {
-                cDummy[nloop] = (char)BitConverter.ToChar(dataBuffer, offset);
+                cDummy[nloop] = BitConverter.ToChar(dataBuffer, offset);
                 offset += sizeof(short);
             }
             _projectName = new string(cDummy);
@@ -844,7 +844,7 @@ namespace Common
             vdc_guid = new VDC_GUID();
             vdc_guid.Init();
 
-            vdc_guid.nData1 = (uint)((uint)bytes[3] << 24 | (uint)bytes[2] << 16 | (uint)bytes[1] << 8 | bytes[0]);
+            vdc_guid.nData1 = (uint)bytes[3] << 24 | (uint)bytes[2] << 16 | (uint)bytes[1] << 8 | bytes[0];
             vdc_guid.Data2 = (ushort)(bytes[5] << 8 | bytes[4]);
             vdc_guid.Data3 = (ushort)(bytes[7] << 8 | bytes[6]);
 

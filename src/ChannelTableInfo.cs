@@ -491,12 +491,12 @@ namespace Common
 		/// <param name="node"></param>
 		public void SaveToXML(XmlNode node)
 		{
-			Utils.AddChild(node, "ChannelID", (int)nChannelID, false) ;
-			Utils.AddChild(node, "InputRange", (int)nInputRange, false) ;
-			Utils.AddChild(node, "ChannelStatus", (int)nChannelStatus, false) ;
-			Utils.AddChild(node, "HighPassFreq", (float)fHighPassFreq, false) ;
-			Utils.AddChild(node, "CalibGain", (float)fCalibGain, false) ;
-			Utils.AddChild(node, "CalibOffset", (float)fCalibOffset, false) ;
+			Utils.AddChild(node, "ChannelID", nChannelID, false) ;
+			Utils.AddChild(node, "InputRange", nInputRange, false) ;
+			Utils.AddChild(node, "ChannelStatus", nChannelStatus, false) ;
+			Utils.AddChild(node, "HighPassFreq", fHighPassFreq, false) ;
+			Utils.AddChild(node, "CalibGain", fCalibGain, false) ;
+			Utils.AddChild(node, "CalibOffset", fCalibOffset, false) ;
           
             XmlNode subNode = Utils.AddAndReturnChild(node, CommonConstant.Unit, "");
 			Unit.SaveToXML(subNode) ;
@@ -504,8 +504,8 @@ namespace Common
 			Quantity.SaveToXML(subNode) ;
             subNode = Utils.AddAndReturnChild(node, CommonConstant.PhysDim, "");
 			PhysicalDimension.SaveToXML(subNode) ;
-			Utils.AddChild(node, "Sensitivity", (float)fSensitivity, false) ;
-			Utils.AddChild(node, "FlagIntDiff", (float)fFlagIntDiff, false) ;
+			Utils.AddChild(node, "Sensitivity", fSensitivity, false) ;
+			Utils.AddChild(node, "FlagIntDiff", fFlagIntDiff, false) ;
             Utils.AddChild(node, "Label", this.Label, false);
             Utils.AddChild(node, "Factor", this.factor, false);
 		}

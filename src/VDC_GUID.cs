@@ -68,7 +68,7 @@ namespace Common
 
             Init();
             // Guid.ToByteArray stores the first three parts little-endian.
-            nData1 = (uint)((uint)bytes[3] << 24 | (uint)bytes[2] << 16 | (uint)bytes[1] << 8 | bytes[0]);
+            nData1 = (uint)bytes[3] << 24 | (uint)bytes[2] << 16 | (uint)bytes[1] << 8 | bytes[0];
             Data2 = (ushort)(bytes[5] << 8 | bytes[4]);
             Data3 = (ushort)(bytes[7] << 8 | bytes[6]);
             Array.Copy(bytes, 8, Data4, 0, Data4.Length);

@@ -26,7 +26,7 @@ namespace Common.Spider
 		/// </summary>
 		public string GetName()
 		{
-			return Common.Utils.Bytes2String((byte[])Name);
+			return Common.Utils.Bytes2String(Name);
 		}
 		public void ToStruct(Byte[] buffer)
 		{
@@ -716,7 +716,7 @@ namespace Common.Spider
 		public string GetPath()
 		{
 			if (pPath != null)
-			return Utils.Bytes2String((byte[])pPath);
+			return Utils.Bytes2String(pPath);
 		else return "";
 		}
 
