@@ -682,8 +682,7 @@ namespace Common
 
                 if (appSettings.AllKeys?.Contains(keyString) == true)
                 {
-                    string value = appSettings.Get(keyString);
-                    return value;
+                    return appSettings.Get(keyString);
                 }
                 else
                 {

@@ -19,8 +19,7 @@ namespace Common
             // Math.Abs is applied after the modulo, so negative indexes still land inside the
             // palette. For example, -3 maps to index 3.
             int curIndex = Math.Abs(index % COLORS.Length);
-            Color color_ = COLORS[curIndex];
-            return color_;
+            return COLORS[curIndex];
         }
 
         /// <summary>

@@ -142,8 +142,7 @@ namespace Common
         public static List<string> ToStringList(this Enum eEnum)
         {
             // Lists every member of the enum's type, not only the value it is called on.
-            var lstItems = Enum.GetValues(eEnum.GetType()).Cast<Enum>().Select(d => d.ToString()).ToList();
-            return lstItems;
+            return Enum.GetValues(eEnum.GetType()).Cast<Enum>().Select(d => d.ToString()).ToList();
         }
 
         public static Dictionary<int,string> ToDictionary(this Enum eEnum)
@@ -155,8 +154,7 @@ namespace Common
                    (int)Enum.Parse(eEnum.GetType(), Enum.GetName(eEnum.GetType(), d)),
                    d.ToString())).ToList();
            
-            var dictionary = lstItem.ToDictionary(c => c.ID, c => c.Name);
-            return dictionary;
+            return lstItem.ToDictionary(c => c.ID, c => c.Name);
         }
 
         public static Dictionary<int, string> ToDictionaryDescription(this Enum eEnum)
@@ -167,8 +165,7 @@ namespace Common
                    (int)Enum.Parse(eEnum.GetType(), Enum.GetName(eEnum.GetType(), d)),
                    d.ToDescriptionName())).ToList();
 
-            var dictionary = lstItem.ToDictionary(c => c.ID, c => c.Name);
-            return dictionary;
+            return lstItem.ToDictionary(c => c.ID, c => c.Name);
         }
     }
 

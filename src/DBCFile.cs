@@ -148,8 +148,7 @@ namespace Common
             {
                 str = string.Empty;
             }
-            var bytes = encoding.GetBytes(str);
-            return bytes;
+            return encoding.GetBytes(str);
         }
 
         /// <summary>

@@ -227,8 +227,7 @@ namespace Common
             // the other side of a DST change shifts by the wrong amount.
             TimeSpan ts = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
             // One tick is 100 ns, so Ticks * 100 converts the offset to nanoseconds.
-            DateTimeNano dt = this.AddNanoSeconds(ts.Ticks * 100);
-            return dt;
+            return this.AddNanoSeconds(ts.Ticks * 100);
         }
         public override bool Equals(object obj)
         {

@@ -12,8 +12,7 @@ namespace Common
         public static string ToJson(object obj)
         {
             JavaScriptSerializer serializer = new JavaScriptSerializer();
-            string str = serializer.Serialize(obj);
-            return str;
+            return serializer.Serialize(obj);
         }
 
         public static T StringToObject<T>(string content)
@@ -29,9 +28,7 @@ namespace Common
         public static PAArgsRootObject  ToObject(string json)
         {
             JavaScriptSerializer serializer = new JavaScriptSerializer();
-            PAArgsRootObject  obj = (PAArgsRootObject)serializer.Deserialize(json, typeof(PAArgsRootObject));
-
-            return obj;
+            return (PAArgsRootObject)serializer.Deserialize(json, typeof(PAArgsRootObject));
         }
     }
 }

@@ -31,8 +31,7 @@ namespace Common
         /// </summary>
         public static double FloatToDouble(float val)
         {
-            double result = Convert.ToDouble(val);
-            return result;
+            return Convert.ToDouble(val);
         }
     }
 }

@@ -586,9 +586,7 @@ namespace Common
 
             string fileName = string.Format("{0}_{1}.Log", "TestHistory", now.ToString("yyyy-MM-dd"));
 
-            string filePath = this.DirPath + "\\" + fileName;
-
-            return filePath;
+            return this.DirPath + "\\" + fileName;
         }
 
         /// <summary>

@@ -197,8 +197,7 @@ namespace Common
         public static string UTF8ByteArrayToString(byte[] characters)
         {
             UTF8Encoding encoding = new UTF8Encoding();
-            string constructedString = encoding.GetString(characters, 0, characters.Length);
-            return constructedString;
+            return encoding.GetString(characters, 0, characters.Length);
         }
 
         /// <summary>
@@ -209,8 +208,7 @@ namespace Common
         public static byte[] StringToUTF8ByteArray(String pXmlString)
         {
             UTF8Encoding encoding = new UTF8Encoding();
-            byte[] byteArray = encoding.GetBytes(pXmlString);
-            return byteArray;
+            return encoding.GetBytes(pXmlString);
         }
 
         public static void AddAttribute(XmlNode node, string attrName, object obj)
@@ -887,8 +885,7 @@ namespace Common
                 sb.Append(" ");
             }
 
-            string strRet = sb.ToString().TrimEnd();
-            return strRet;
+            return sb.ToString().TrimEnd();
         }
 
         public static void BuildDataListString(XmlNode pNode, string[] datas)
@@ -926,8 +923,7 @@ namespace Common
                 sb.Append(" ");
             }
 
-            string strRet = sb.ToString().TrimEnd();
-            return strRet;
+            return sb.ToString().TrimEnd();
         }
 
         /// <summary>

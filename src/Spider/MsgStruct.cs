@@ -757,8 +757,7 @@ namespace Common.Spider
 
 		public string GetDate()
 		{
-			string ret = ftime.ToString();
-			return ret;
+			return ftime.ToString();
 		}
 		public void ToStruct(Byte[] buffer)
 		{

@@ -472,8 +472,7 @@ namespace Common.Spider
         /// </summary>
         public int GetModuleIndex()
         {
-            int moduleOut = nChanID1 / 8;
-            return moduleOut;
+            return nChanID1 / 8;
         }
         /// <summary>
         /// Translates the Angle Value to Z-Displacement
