@@ -150,7 +150,7 @@ namespace Common
             // Keys are the numeric values of the members. Two members that share a value would
             // give a duplicate key, which makes ToDictionary throw.
             var lstItem = Enum.GetValues(eEnum.GetType()).Cast<Enum>().Select(
-              d => new j<int, string>(
+              d => new IdNamePair<int, string>(
                    (int)Enum.Parse(eEnum.GetType(), Enum.GetName(eEnum.GetType(), d)),
                    d.ToString())).ToList();
            
@@ -161,7 +161,7 @@ namespace Common
         {
             // Same as ToDictionary, except each value is the member's description text.
             var lstItem = Enum.GetValues(eEnum.GetType()).Cast<Enum>().Select(
-              d => new j<int, string>(
+              d => new IdNamePair<int, string>(
                    (int)Enum.Parse(eEnum.GetType(), Enum.GetName(eEnum.GetType(), d)),
                    d.ToDescriptionName())).ToList();
 
