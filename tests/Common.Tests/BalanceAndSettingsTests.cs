@@ -22,7 +22,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J06_BalanceJobRoundTripsThroughItsBuffer()
+        public void BalanceJobRoundTripsThroughItsBuffer()
         {
             BalanceData job = DemoJob();
             job.ProjectName = "Fan";
@@ -199,7 +199,7 @@ namespace Common.Tests
     public class SerializableSettingsTests
     {
         [Fact]
-        public void J09_SettingIsCopiedComparedAndParsedBack()
+        public void SettingIsCopiedComparedAndParsedBack()
         {
             var source = new TimeFormatSetting { Precision = TimePrecision.Seconds, DateTimeType = DateTimeType.Absolute, AbsoluteTimeType = AbsoluteTimeType.UTC };
             var target = new TimeFormatSetting();

@@ -49,7 +49,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J38_VcsImageHeaderSizesMatchTheSectionsAndFieldsSitAtTheirOffsets()
+        public void VcsImageHeaderSizesMatchTheSectionsAndFieldsSitAtTheirOffsets()
         {
             var info = new VCSStructInfo
             {
@@ -115,7 +115,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J38_ShockImageCarriesAThreePointProfileWithItsLimits()
+        public void ShockImageCarriesAThreePointProfileWithItsLimits()
         {
             var info = new VCSStructInfo
             {
@@ -145,7 +145,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J38_ChannelLimitPackingRules()
+        public void ChannelLimitPackingRules()
         {
             // No limits: no section.
             var limits = new ChannelLimitCollection();
@@ -182,7 +182,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J38_VcsImageSectionRules()
+        public void VcsImageSectionRules()
         {
             var stop = new SpiderEvent(SpiderEventType.UserPressStop, SpiderActionType.StopEvent);
             stop.ActionList.Add(new SpiderAction { actionType = SpiderActionType.SendNetMessage, NetMessage = "hello" });
@@ -233,7 +233,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J38_ShockImageWithoutALimitedProfile()
+        public void ShockImageWithoutALimitedProfile()
         {
             // Shock on random: one block of the raw points, padded; the random profile goes as
             // the pretest section after the second output.
@@ -259,7 +259,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J38_RandomModuleHostFillsTheCommonModule()
+        public void RandomModuleHostFillsTheCommonModule()
         {
             var host = new VCSRandomModuleHost { inputSignal1 = 101, noise = 7, nSinePretestBlockSize = 4096 };
 
@@ -279,7 +279,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J40_RunParametersReadFromTheControllerFloats()
+        public void RunParametersReadFromTheControllerFloats()
         {
             // Head (4 ints), pre-test block at 16, run block at 48, five run-log records at 176.
             float[] raw = RunParams((0, 1), (8, 5), (12, 376), (16, 2), (20, 0.75f), (48, 1), (88, 80f),
@@ -296,7 +296,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J40_CheckValueSelectsTheMultiShakerBlocks()
+        public void CheckValueSelectsTheMultiShakerBlocks()
         {
             // Without the check value the bytes are the pre-test block and the multi-shaker
             // blocks stay empty.
@@ -315,7 +315,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J41_DisplayMessageReadBlockByBlock()
+        public void DisplayMessageReadBlockByBlock()
         {
             // 22 header words, then PID output 32, schedule 192, profile 40, raw data 408, frame
             // buffer 59424, run log 408, logic status 64, PID debug 272, extended status 148,
@@ -348,7 +348,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J41_MessageStructsRoundTripAtTheirWireSizes()
+        public void MessageStructsRoundTripAtTheirWireSizes()
         {
             var test = new SPIDER101TEST { nVersion = 2, nDate = 20240131, Name = new byte[16] };
             System.Text.Encoding.UTF8.GetBytes("Chamber A").CopyTo(test.Name, 0);
@@ -394,7 +394,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J41_StorageCardFileEntry()
+        public void StorageCardFileEntry()
         {
             var file = new SD_FILE_INFO { pPath = new byte[255], nLen = 1536, nIsDIR = 0, ftime = 1234 };
             System.Text.Encoding.UTF8.GetBytes("/sd/run1.dat").CopyTo(file.pPath, 0);
@@ -443,7 +443,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J42_LogicParametersRoundTrip()
+        public void LogicParametersRoundTrip()
         {
             byte[] buf = SomeLogicParams().ToBuffer();
 
@@ -464,7 +464,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J42_ShorterBuffersAreTheOlderLayouts()
+        public void ShorterBuffersAreTheOlderLayouts()
         {
             byte[] full = SomeLogicParams().ToBuffer();
             Func<int, byte[]> cut = n => { var b = new byte[n]; Buffer.BlockCopy(full, 0, b, 0, n); return b; };
@@ -495,7 +495,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J44_TiCalibrationRecordsRoundTrip()
+        public void TiCalibrationRecordsRoundTrip()
         {
             var cal = new SpiderTICalibration { nVersion = 1, nTime = 1700000000 };
             cal.Initialize();
@@ -526,7 +526,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J44_TiValidateRecordAndItsNoteSlots()
+        public void TiValidateRecordAndItsNoteSlots()
         {
             var v = new SPIDER80TIValidate();
             v.Initialize();
@@ -555,7 +555,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J44_TiDisplayMessageAndHeaders()
+        public void TiDisplayMessageAndHeaders()
         {
             // 20 words and the begin time (88), raw data 408, frame buffer: 32 + 4 * 2048 + 17 *
             // 8192 + 4 * 2048, run log: count and 5 records at 8.

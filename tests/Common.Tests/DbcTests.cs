@@ -58,7 +58,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J04_DatabaseLoadsDecodesAndWritesBack()
+        public void DatabaseLoadsDecodesAndWritesBack()
         {
             DBCFile dbc = Load(Dbc);
 

@@ -32,7 +32,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J22_UnitReadsBackFromItsDspBytes()
+        public void UnitReadsBackFromItsDspBytes()
         {
             AoUnitDSP unit = Unit("ABCDEFGHIJ");
             byte[] buffer = new byte[unit.Size];
@@ -398,7 +398,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J23_ChannelTableReadsBackFromItsDspBytes()
+        public void ChannelTableReadsBackFromItsDspBytes()
         {
             CoCo80XChannelTable table = CoCoTable();
             byte[] buffer = new byte[table.Size];
@@ -577,7 +577,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J24_FileHeaderReadsBackFromItsDspBytes()
+        public void FileHeaderReadsBackFromItsDspBytes()
         {
             ODSFileHeader header = FileHeader();
             byte[] buffer = new byte[header.Size];

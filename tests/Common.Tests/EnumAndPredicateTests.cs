@@ -13,7 +13,7 @@ namespace Common.Tests
     public class EnumAndPredicateTests
     {
         [Fact]
-        public void J35_LabelListsFindValuesAndLabelsBothWays()
+        public void LabelListsFindValuesAndLabelsBothWays()
         {
             var platforms = new ESM_DatabasePlatforms();
 
@@ -33,7 +33,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J35_EveryLabelListPairsEachValueWithItsLabel()
+        public void EveryLabelListPairsEachValueWithItsLabel()
         {
             var lists = typeof(EnumString<>).Assembly.GetTypes()
                 .Where(t => !t.IsAbstract && !t.IsGenericTypeDefinition && t.GetConstructor(Type.EmptyTypes) != null)
@@ -86,7 +86,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J35_FilterRatesMatchTheirLabelsAndStepDownTheLadder()
+        public void FilterRatesMatchTheirLabelsAndStepDownTheLadder()
         {
             var rates = ConstantEnumList.FilterSamplingRateTypes.Select(ConstantEnumList.GetFilterSamplingRate).ToArray();
             var labels = ConstantEnumList.FilterSamplingRateSource;
@@ -108,7 +108,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J35_NameAdapterMissesAndMismatchedPairs()
+        public void NameAdapterMissesAndMismatchedPairs()
         {
             var platforms = new ESM_DatabasePlatforms
             {
@@ -131,7 +131,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J35_MappableEnumRenamesAndLooksUp()
+        public void MappableEnumRenamesAndLooksUp()
         {
             var map = new MappableEnum<DIOSignalType>();
             Assert.Equal("HL", map.MapName(DIOSignalType.HL));
@@ -149,7 +149,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J35_DataTypesAndChartColours()
+        public void DataTypesAndChartColours()
         {
             Assert.Equal(typeof(short), DDCDataTypeManager.ToStandardType(DDC_DataType.cli_DDC_Int16));
             Assert.Equal(typeof(string), DDCDataTypeManager.ToStandardType(DDC_DataType.cli_DDC_String));
@@ -170,7 +170,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J36_ModeLayoutAndTypePredicates()
+        public void ModeLayoutAndTypePredicates()
         {
             Assert.True(SoftwareMode.SPIDER_VCS_SIM.IsVCS());
             Assert.True(SoftwareMode.SPIDER_VCS_SIM.IsSimulation());
@@ -192,7 +192,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J36_SubTestTypesDependOnTheModeAndOverload()
+        public void SubTestTypesDependOnTheModeAndOverload()
         {
             Assert.True(SoftwareMode.SPIDER_TDA.IsSubTestType(MeasurementConfigTypeEx.DSA_FFT));
             Assert.False(SoftwareMode.SPIDER_TDA.IsSubTestType(MeasurementConfigTypeEx.DSA_Acoustic));
@@ -209,7 +209,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J36_FamiliesByNameAndAppGuids()
+        public void FamiliesByNameAndAppGuids()
         {
             Assert.True(SoftwareMode.SPIDER_IPTOOL.IsSpider());
             Assert.False(SoftwareMode.GRS.IsSpider());
@@ -228,7 +228,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J36_EachLayoutBelongsToOneGroupAndModuleRangesHold()
+        public void EachLayoutBelongsToOneGroupAndModuleRangesHold()
         {
             foreach (ChartViewLayout layout in Enum.GetValues(typeof(ChartViewLayout)))
             {
@@ -259,7 +259,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J37_PropertiesComeInTheirPropertyOrder()
+        public void PropertiesComeInTheirPropertyOrder()
         {
             var item = new Ordered();
             TypeConverter converter = TypeDescriptor.GetConverter(item);

@@ -25,7 +25,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J50_ExamplePrintsTheSpectrumTheFilterAndTheCanDatabase()
+        public void ExamplePrintsTheSpectrumTheFilterAndTheCanDatabase()
         {
             Assert.Equal(0, RunExample(new string[0], out string output));
             Assert.Contains("peak at bin 125 = 250 Hz, RMS 1.414", output);

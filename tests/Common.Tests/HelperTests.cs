@@ -10,9 +10,9 @@ namespace Common.Tests
     public class HelperTests
     {
         [Fact]
-        public void J12_SharedMemoryBlocksReadBackWhatWasWritten()
+        public void SharedMemoryBlocksReadBackWhatWasWritten()
         {
-            var mmf = new SharedMMF("CommonTests_J12", 64);
+            var mmf = new SharedMMF("CommonTests_Block", 64);
             mmf.Start();
             try
             {
@@ -49,7 +49,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J12_DictionaryCreatesOneBlockPerKey()
+        public void DictionaryCreatesOneBlockPerKey()
         {
             var blocks = new SharedMMFDictionary<int> { Size = 32 };
             try
@@ -69,14 +69,14 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J14_AesHelpersRefuseWithoutTheirHiddenKey()
+        public void AesHelpersRefuseWithoutTheirHiddenKey()
         {
             Assert.ThrowsAny<CryptographicException>(() => Utils.__(new byte[16]));
             Assert.ThrowsAny<CryptographicException>(() => Utils.____(new byte[16]));
         }
 
         [Fact]
-        public void J17_DataBufferDropsTheOldestWhenFull()
+        public void DataBufferDropsTheOldestWhenFull()
         {
             var buffer = new DataBuffer<int>(2);
             buffer.Write(1);
@@ -110,7 +110,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J17_DecoupleAdapterRunsRegisteredFunctionsForLocalizedNames()
+        public void DecoupleAdapterRunsRegisteredFunctionsForLocalizedNames()
         {
             var attribute = new LocalizedDisplayNameAttribute("Speed");
             DecoupleAdapter.RemoveFunction(DecoupleAdapterKey.GetResourceString);

@@ -86,7 +86,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J26_LimitLineXmlRoundTripKeepsEveryField()
+        public void LimitLineXmlRoundTripKeepsEveryField()
         {
             LimitUnit unit = MakeUnit("Upper1", "g-1");
             XmlNode node = NewNode("Limit");

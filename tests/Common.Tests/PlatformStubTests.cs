@@ -10,7 +10,7 @@ namespace Common.Tests
     public class PlatformStubTests
     {
         [Fact]
-        public void J32_GrsStatusToBufferThenToStructKeepsItsValues()
+        public void GrsStatusToBufferThenToStructKeepsItsValues()
         {
             var status = new GRS_Status
             {
@@ -49,7 +49,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J25_RecordFileListReadsBackWhatExportWroteThenFindsAndRemoves()
+        public void RecordFileListReadsBackWhatExportWroteThenFindsAndRemoves()
         {
             var written = new SpiderDataFileConfig();
             written.fileList = new SpiderFileListElem[2];
@@ -124,7 +124,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J49_RunTimeStatusExportImportRoundTrip()
+        public void RunTimeStatusExportImportRoundTrip()
         {
             var status = new RunTimeStatus { DSPBootUpFlag = 1, CSAType = 7, WorkMode = 2, RunStatus = 1, SaveStatus = 3, Reserved5 = -5 };
 

@@ -48,7 +48,7 @@ namespace Common.Tests
             return doc.AppendChild(doc.CreateElement(name));
         }
 
-        #region J27 test history logs
+        #region test history logs
 
         const int LogMask = 0x1010ffff;
 
@@ -100,7 +100,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J27_TestLogRecordsReadBackFromTheFile()
+        public void TestLogRecordsReadBackFromTheFile()
         {
             var t0 = new DateTime(2024, 5, 1, 9, 5, 7);
             string path = WriteLog("TestHistory_2024-05-01.Log", 2, LogMask,
@@ -174,13 +174,13 @@ namespace Common.Tests
 
         #endregion
 
-        #region J28 wireless-sensor records
+        #region wireless-sensor records
 
         static WSSystemTime Time(ushort year, byte month, byte day, byte hour, byte minute, byte second) =>
             new WSSystemTime { wYear = year, wMonth = month, wDay = day, wHour = hour, wMinute = minute, wSecond = second };
 
         [Fact]
-        public void J28_SystemConfigBufferRoundTripAtItsStatedOffsets()
+        public void SystemConfigBufferRoundTripAtItsStatedOffsets()
         {
             var cfg = new WSSystemConfig();
             cfg.Init();
@@ -423,7 +423,7 @@ namespace Common.Tests
 
         #endregion
 
-        #region J29 plant tree
+        #region plant tree
 
         static RubyVDC_SyncFactoryFile Plant()
         {
@@ -450,7 +450,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J29_PlantTreeLookupsByGuidAfterACopy()
+        public void PlantTreeLookupsByGuidAfterACopy()
         {
             RubyVDC_SyncFactoryFile file = Copy(Plant());
 
@@ -492,10 +492,10 @@ namespace Common.Tests
 
         #endregion
 
-        #region J30 marker and voice annotations
+        #region marker and voice annotations
 
         [Fact]
-        public void J30_MarkerAnnotationBytesRoundTrip()
+        public void MarkerAnnotationBytesRoundTrip()
         {
             var marker = new MarkerAnnotation(3) { nVersion = 1, StartTime = 638500000000000000, Reserve0 = 4, Reserve2 = 6 };
             marker.OffsetTime = new long[] { 10, 20, 30 };
@@ -578,10 +578,10 @@ namespace Common.Tests
 
         #endregion
 
-        #region J31 save and record selections
+        #region save and record selections
 
         [Fact]
-        public void J31_SaveConfigXmlRoundTripWithPointAttributes()
+        public void SaveConfigXmlRoundTripWithPointAttributes()
         {
             var cfg = new SaveConfig { SaveType = SaveSignalType.DefinedSignals, Method = SaveSignalMethod.SaveAfterTrigger, IsSavePoints = true,
                 EnableSweptAutoSave = true, SweptLoops = 4, TimerValue = 9, FrameInterval = 2 };

@@ -12,7 +12,7 @@ namespace Common.Tests
     public class RecorderAndDeviceTests
     {
         [Fact]
-        public void J32_StatusTextRoundTripsAndWrappedStatusDerivesItsValues()
+        public void StatusTextRoundTripsAndWrappedStatusDerivesItsValues()
         {
             var status = new GRSStatus();
             status.Init();
@@ -62,7 +62,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J32_StatusTextRejectsEmptyShortAndBadInput()
+        public void StatusTextRejectsEmptyShortAndBadInput()
         {
             var status = new GRSStatus();
             status.Init();
@@ -76,7 +76,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J32_WrappedStatusFallsBackForMissingBatteriesAndMemoryText()
+        public void WrappedStatusFallsBackForMissingBatteriesAndMemoryText()
         {
             var wrapped = new GRS_Status_Wrapped();
             Assert.Equal(0, wrapped.BatteryOverallPercentage);
@@ -108,7 +108,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J32_EventAndActionsReadFromDeviceBytes()
+        public void EventAndActionsReadFromDeviceBytes()
         {
             var stream = new MemoryStream();
             using (var w = new BinaryWriter(stream, Encoding.ASCII, true))
@@ -153,7 +153,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J32_EventNeedsInitializeOnlyWhenItHasActions()
+        public void EventNeedsInitializeOnlyWhenItHasActions()
         {
             byte[] noActions = new byte[81 + 4];
             var ev = new ECXEvent();
@@ -174,7 +174,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J32_BackupHeaderCountersAndSensorPropertiesRoundTrip()
+        public void BackupHeaderCountersAndSensorPropertiesRoundTrip()
         {
             var header = new GRSBackupHeader { TestList = 1, Parameters = 0, nChannelTable = 3, nSensorLibrary = 2 };
             var loaded = new GRSBackupHeader();
@@ -199,9 +199,9 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J32_SavedFilesFoldersAreMadeUnderTheRoot()
+        public void SavedFilesFoldersAreMadeUnderTheRoot()
         {
-            string temp = Path.Combine(Path.GetTempPath(), "CommonTests_J32_" + Guid.NewGuid().ToString("N"));
+            string temp = Path.Combine(Path.GetTempPath(), "CommonTests_Saved_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(temp);
             try
             {
@@ -227,7 +227,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J33_ModulePresetsSetRangesAndUnits()
+        public void ModulePresetsSetRangesAndUnits()
         {
             var config = new DAQModuleConfig();
             config.UpdateConfig(DAQModuleType.DAQ8B33, DAQPartNumber.DAQ8B33_01);
@@ -256,7 +256,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J33_EachModuleTypeDefaultsToItsOwnFirstPart()
+        public void EachModuleTypeDefaultsToItsOwnFirstPart()
         {
             var config = new DAQModuleConfig();
             foreach (DAQModuleType type in Enum.GetValues(typeof(DAQModuleType)))
@@ -273,7 +273,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J33_UnknownPartsRegularAndNoneTurnTheModuleOff()
+        public void UnknownPartsRegularAndNoneTurnTheModuleOff()
         {
             var config = new DAQModuleConfig();
             config.UpdateConfig(DAQModuleType.DAQ8B30, DAQPartNumber.DAQ8B30_02);
@@ -298,7 +298,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J34_PinMapsFollowTheDeviceConnector()
+        public void PinMapsFollowTheDeviceConnector()
         {
             var dio = new DigitalIO(SpiderDeviceType.Spider81);
 
@@ -322,7 +322,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J34_LayoutChoiceAndLookupMisses()
+        public void LayoutChoiceAndLookupMisses()
         {
             Assert.Equal(DigitalIO.InterfaceType.DB15, DigitalIO.GetInterfaceType(SpiderDeviceType.Spider80X, new Version(7, 8)));
             Assert.Equal(DigitalIO.InterfaceType.DB25V2, DigitalIO.GetInterfaceType(SpiderDeviceType.Spider81C, null));
@@ -348,7 +348,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J34_OutputSettingStoresDspIdsAndCodes()
+        public void OutputSettingStoresDspIdsAndCodes()
         {
             var setting = DigitalOutputBeforeTestStartStruct.Create(SpiderDeviceType.Spider80Xi);
             setting.DigitaOutputChannel = 3;
@@ -377,7 +377,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J34_DioSettingsLookupCloneAndEquality()
+        public void DioSettingsLookupCloneAndEquality()
         {
             var settings = new DIOSettings();
             Assert.False(settings.IsValid);

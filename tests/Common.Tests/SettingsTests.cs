@@ -12,7 +12,7 @@ namespace Common.Tests
     public class SettingsTests
     {
         [Fact]
-        public void J10_AppSettingsReadValuesAndDefaults()
+        public void AppSettingsReadValuesAndDefaults()
         {
             Assert.True(AppConfigurationManager.IsUseLibuv);
             Assert.False(AppConfigurationManager.IsMultipleMMF);
@@ -24,7 +24,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J10_SetterWritesTheExeConfiguration()
+        public void SetterWritesTheExeConfiguration()
         {
             // Mono caches appSettings after the first read, so the written value is read from the file.
             try
@@ -45,7 +45,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J11_TempFileListSurvivesTheRegistryAndFileArgumentsAreRecognised()
+        public void TempFileListSurvivesTheRegistryAndFileArgumentsAreRecognised()
         {
             // Mono keeps the registry under $HOME; test.sh points HOME at a folder of its own.
             StartupHelper.SetTempFileList(new[] { "/tmp/a.rec", "/tmp/b.atfx" });
@@ -60,7 +60,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J13_FilesEncryptAndDecryptWithAPassphrase()
+        public void FilesEncryptAndDecryptWithAPassphrase()
         {
             string dir = NewFolder();
             try
@@ -94,7 +94,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J13_FactoryFileHeaderIsReadAndUnwrapped()
+        public void FactoryFileHeaderIsReadAndUnwrapped()
         {
             string dir = NewFolder();
             try
@@ -120,7 +120,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J15_JsonRoundTrip()
+        public void JsonRoundTrip()
         {
             string json = JsonHelper.ToJson(new PAArgsRootObject { DataSourceFile = { "a.atfx" }, AnalysisType = AnalysisType.SweepSine, refChannelIndex = 2 });
 
@@ -136,7 +136,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J16_TestConfigBagsKeepOnePerTypeAndDuplicateDeeply()
+        public void TestConfigBagsKeepOnePerTypeAndDuplicateDeeply()
         {
             var wfe = new WFETestConfig(WFETestConfigType.ShakerOptions) { IsPublic = true };
             wfe.SetConfigItem("Mass", 12.5);

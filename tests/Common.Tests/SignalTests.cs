@@ -10,7 +10,7 @@ namespace Common.Tests
     public class SignalTests
     {
         [Fact]
-        public void J01_SineSpectrumPeaksAtItsBin()
+        public void SineSpectrumPeaksAtItsBin()
         {
             const int size = 1024;
             var signal = new double[size];
@@ -49,7 +49,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J02_RemezLowPassMeetsItsBandEdges()
+        public void RemezLowPassMeetsItsBandEdges()
         {
             double[] h = DesignLowPass(0.1f, 0.15f, 1, 40, 40);
 
@@ -170,7 +170,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J03_CanLogGivesTheScaledSignalOfAnId()
+        public void CanLogGivesTheScaledSignalOfAnId()
         {
             string path = Path.GetTempFileName();
             try

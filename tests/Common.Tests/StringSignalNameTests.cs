@@ -7,7 +7,7 @@ namespace Common.Tests
     public class StringSignalNameTests
     {
         [Fact]
-        public void J05_BuildsAndReadsACompositeName()
+        public void BuildsAndReadsACompositeName()
         {
             string name = StringSignalName.BuildSignalName("FRF", "Ch1", 2);
 

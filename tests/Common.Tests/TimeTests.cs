@@ -13,7 +13,7 @@ namespace Common.Tests
         static readonly DateTime Noon = new DateTime(2020, 1, 1, 12, 0, 0);
 
         [Fact]
-        public void J07_NanosecondsCarryIntoSeconds()
+        public void NanosecondsCarryIntoSeconds()
         {
             var start = new DateTimeNano(Noon, 800000000u);
 
@@ -86,7 +86,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J08_CustomPatternsFormatAndParseBack()
+        public void CustomPatternsFormatAndParseBack()
         {
             DateTimeFormatHelper.UpdateDateTimeFormatSetting("en-US", true, "yyyy/MM/dd", "dd MMM yyyy", "HH:mm", "HH:mm:ss");
             var time = new DateTime(2024, 1, 5, 10, 30, 15, 123);

@@ -30,7 +30,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J18_XmlChildrenAndAttributesReadBackWhatWasWritten()
+        public void XmlChildrenAndAttributesReadBackWhatWasWritten()
         {
             XmlNode root = NewRoot();
             Utils.AddChild(root, "Rate", 2.5);
@@ -152,7 +152,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J19_FixedLayoutFieldsReadBackAtTheirOffsets()
+        public void FixedLayoutFieldsReadBackAtTheirOffsets()
         {
             byte[] buffer = new byte[40];
             int offset = 0;
@@ -229,7 +229,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J20_ObjectsAndIdListsRoundTripThroughText()
+        public void ObjectsAndIdListsRoundTripThroughText()
         {
             var table = new Dictionary<string, int> { { "a", 1 }, { "b", 2 } };
             string text = Utils.Object2Base64String(table);
@@ -319,7 +319,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J21_SerialNumberGivesTheDeviceAndItsChannels()
+        public void SerialNumberGivesTheDeviceAndItsChannels()
         {
             SpiderDeviceType type = Utils.GetDeviceTypeBySN(SerialOf(80000, 5));
 
