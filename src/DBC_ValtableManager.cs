@@ -34,40 +34,40 @@ namespace Common
                         {
                         // Splitting on single spaces breaks labels with spaces into several
                         // tokens; the else branch joins them back.
-                        var spanstos = sLine.Split(SplitFlag);
+                        var tokens = sLine.Split(SplitFlag);
                         DBC_Valtable temp = new DBC_Valtable();
-                        temp.MsgID = Convert.ToUInt32((spanstos[1]));
-                        temp.SignalName = spanstos[2];
+                        temp.MsgID = Convert.ToUInt32((tokens[1]));
+                        temp.SignalName = tokens[2];
 
-                        int keystemp;
-                        var tempkeyvals = new Dictionary<int, string>();
-                        int lastekeyvals = -1;
+                        int key;
+                        var keyValues = new Dictionary<int, string>();
+                        int lastKey = -1;
                         bool inLabel = false;
-                        // Stops one short of the end so path + 1 stays in range; the last token,
+                        // Stops one short of the end so i + 1 stays in range; the last token,
                         // usually the closing ";", is never read as a key.
-                        for (int path = 3; path < spanstos.Length - 1; path++)
+                        for (int i = 3; i < tokens.Length - 1; i++)
                         {
-                            if (!inLabel && int.TryParse(spanstos[path], out keystemp))
+                            if (!inLabel && int.TryParse(tokens[i], out key))
                             {
-                                tempkeyvals[keystemp] = spanstos[path + 1].Replace("\"", "");
-                                inLabel = spanstos[path + 1].Count(c => c == '"') % 2 == 1;
-                                lastekeyvals = keystemp;
-                                path++;
+                                keyValues[key] = tokens[i + 1].Replace("\"", "");
+                                inLabel = tokens[i + 1].Count(c => c == '"') % 2 == 1;
+                                lastKey = key;
+                                i++;
                             }
                             else
                             {
 
                                 // A text token before any number uses key -1, which has not been
                                 // added, so the lookup throws and the catch skips this line.
-                                tempkeyvals[lastekeyvals] = tempkeyvals[lastekeyvals] + " " + spanstos[path].Replace("\"", ""); ;
-                                if (spanstos[path].Count(c => c == '"') % 2 == 1)
+                                keyValues[lastKey] = keyValues[lastKey] + " " + tokens[i].Replace("\"", "");
+                                if (tokens[i].Count(c => c == '"') % 2 == 1)
                                     inLabel = !inLabel;
 
 
                             }
 
                         }
-                        temp.KeyValues = tempkeyvals;
+                        temp.KeyValues = keyValues;
 
                         ValtableList.Add(temp);
                         }
