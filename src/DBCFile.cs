@@ -99,11 +99,11 @@ namespace Common
         /// </summary>
         public bool GetMessage(uint id, out DBCMessage msg)
         {
-            for (int path = 0; path < MsgList.Count; path++)
+            for (int i = 0; i < MsgList.Count; i++)
             {
-                if (id == MsgList[path].Pnid)
+                if (id == MsgList[i].Pnid)
                 {
-                    msg = MsgList[path];
+                    msg = MsgList[i];
                     return true;
                 }
             }
@@ -120,17 +120,17 @@ namespace Common
         public void GetMessageList()
         {
             MsgList.Clear();
-            IntPtr pMsgList = IntPtr.Zero;
+            IntPtr pMessage = IntPtr.Zero;
             IntPtr pBase = DBC_Message_GetList_Base();
 
             while (IntPtr.Zero != pBase)
             {
-                pBase = DBC_Message_GetList_Next(pBase, ref pMsgList);
-                if (IntPtr.Zero != pMsgList)
+                pBase = DBC_Message_GetList_Next(pBase, ref pMessage);
+                if (IntPtr.Zero != pMessage)
                 {
                     DBCMessage msg = new DBCMessage();
 
-                    msg.Get(pMsgList);
+                    msg.Get(pMessage);
                     MsgList.Add(msg);
                 }
             }

@@ -151,18 +151,18 @@ namespace Common
 
             Name = DBCFile.Bytes2String(pname);
             Sender = DBCFile.Bytes2String(psender);
-            IntPtr psignalist = IntPtr.Zero;
+            IntPtr signalAddr = IntPtr.Zero;
             IntPtr pBase = psigallist;
 
             // Same walk as the message list: stops when the next node pointer is zero. SignalList
             // is appended to, not cleared, so calling Get twice repeats signals.
             while (IntPtr.Zero != pBase)
             {
-                pBase = DBC_Signal_GetList_Next(pBase, ref psignalist);
-                if (IntPtr.Zero != psignalist)
+                pBase = DBC_Signal_GetList_Next(pBase, ref signalAddr);
+                if (IntPtr.Zero != signalAddr)
                 {
                     DBCSignal pSignal = new DBCSignal();
-                    pSignal.Get(psignalist);
+                    pSignal.Get(signalAddr);
                     pSignal.ParentMessage = this;
                     SignalList.Add(pSignal);
                 }
@@ -173,9 +173,9 @@ namespace Common
 
         public void UpdateData(int[] bits)
         {
-            for (int path = 0; path < SignalList.Count; path++)
+            for (int i = 0; i < SignalList.Count; i++)
             {
-                SignalList[path].UpdateData(bits);
+                SignalList[i].UpdateData(bits);
             }
         }
 
@@ -198,9 +198,9 @@ namespace Common
             pObj.Name = Name;
             pObj.Sender = Sender;
 
-            for (int path = 0; path < SignalList.Count; path++)
+            for (int i = 0; i < SignalList.Count; i++)
             {
-                pObj.SignalList.Add(SignalList[path].Clone());
+                pObj.SignalList.Add(SignalList[i].Clone());
             }
 
             return pObj;

@@ -105,11 +105,11 @@ namespace Common
             unscaleedvalue = 0;
             int bit = bitStart;
             // bits must hold every bit of the signal, or indexing throws.
-            for (int path = bitStart; path < bitStart + bitLen; path++)
+            for (int i = bitStart; i < bitStart + bitLen; i++)
             {
                 // Shifts are done on int, so signals longer than 31 bits overflow.
                 if (endianess == 1)
-                    unscaleedvalue |= bits[path] << (path - bitStart);
+                    unscaleedvalue |= bits[i] << (i - bitStart);
                 else
                 {
                     unscaleedvalue = (unscaleedvalue << 1) | bits[bit];
