@@ -330,12 +330,12 @@ namespace Common
 
                 PlatformCommon.PF_GetSpiderRecordFileListElementSize(ref size);
 
-                byte[] lableInfo = new byte[CommonConstant.MAX_STR_LEN];
-                byte[] unitInfo = new byte[CommonConstant.MAX_STR_LEN];
+                byte[] fileNameBytes = new byte[CommonConstant.MAX_STR_LEN];
+                byte[] descriptionBytes = new byte[CommonConstant.MAX_STR_LEN];
 
                 // The second buffer carries the owner and test note halves, as
                 // ExportDspFileListElem builds them.
-                PlatformCommon.PF_GetSpiderRecordFileListElementLabel(lableInfo, unitInfo, buffer);
+                PlatformCommon.PF_GetSpiderRecordFileListElementLabel(fileNameBytes, descriptionBytes, buffer);
 
                 SpiderFileListElemWRAP elem;
                 elem = new SpiderFileListElemWRAP();
@@ -344,7 +344,7 @@ namespace Common
                 fileList[index].nFileOffset = elem.nFileOffset;
                 fileList[index].nFileOffsetHi = elem.nFileOffsetHi;
                 fileList[index].nFileLengthHi = elem.nFileLengthHi;
-                fileList[index].FileHeader.SetODSFileHeader(elem.FileHeader, lableInfo, unitInfo);
+                fileList[index].FileHeader.SetODSFileHeader(elem.FileHeader, fileNameBytes, descriptionBytes);
                 //mark the index as existing element
                 fileIndexDict[index] = true;
             }
@@ -399,13 +399,13 @@ namespace Common
                 elem.nFileOffsetHi = fileList[index].nFileOffsetHi;
                 elem.nFileLengthHi = fileList[index].nFileLengthHi;
                 byte[] label = Utils.String2BytesEx(fileList[index].FileHeader.Name, CommonConstant.MAX_STR_LEN);
-                byte[] unit = new byte[CommonConstant.MAX_STR_LEN];
+                byte[] description = new byte[CommonConstant.MAX_STR_LEN];
                 byte[] owner = Utils.String2BytesEx(fileList[index].FileHeader.Owner, CommonConstant.MAX_STR_LEN / 2);
                 byte[] testnote = Utils.String2BytesEx(fileList[index].FileHeader.TestNote, CommonConstant.MAX_STR_LEN / 2);
-                Buffer.BlockCopy(owner, 0, unit, 0, owner.Length);
-                Buffer.BlockCopy(testnote, 0, unit, unit.Length / 2, testnote.Length);
+                Buffer.BlockCopy(owner, 0, description, 0, owner.Length);
+                Buffer.BlockCopy(testnote, 0, description, description.Length / 2, testnote.Length);
 
-                PlatformCommon.PF_SetSpiderRecordFileListElement(ref elem, label, unit, buffer);
+                PlatformCommon.PF_SetSpiderRecordFileListElement(ref elem, label, description, buffer);
             }
 
             catch
