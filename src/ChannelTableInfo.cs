@@ -33,10 +33,10 @@ namespace Common
 			{
 				ChannelHeader.LoadFromXML(node);
 			}
-			XmlNode nodeT=hardwareNode.SelectSingleNode(CommonConstant.elem_HardwareInfoElements) ;
-			if(nodeT!= null)
+			XmlNode elementsNode=hardwareNode.SelectSingleNode(CommonConstant.elem_HardwareInfoElements) ;
+			if(elementsNode!= null)
 			{
-				XmlNodeList nodeList = nodeT.SelectNodes(CommonConstant.elem_HardwareInfoChannelElement);
+				XmlNodeList nodeList = elementsNode.SelectNodes(CommonConstant.elem_HardwareInfoChannelElement);
 				if (nodeList != null) 
 				{
 					
@@ -67,10 +67,10 @@ namespace Common
             {
                 ChannelHeader.LoadFromChtXML(node);
             }            
-            XmlNode nodeT = hardwareNode.SelectSingleNode("ChannelTableElems");
-            if (nodeT != null)
+            XmlNode elementsNode = hardwareNode.SelectSingleNode("ChannelTableElems");
+            if (elementsNode != null)
             {
-                XmlNodeList nodeList = nodeT.SelectNodes("ChannelTableElem");
+                XmlNodeList nodeList = elementsNode.SelectNodes("ChannelTableElem");
                 if (nodeList != null)
                 {
                     for (int j = 0; j < nodeList.Count; j++)
@@ -130,8 +130,8 @@ namespace Common
 				// Element size is taken from a fresh element because every element has the same
 				// fixed binary size.
 				int size = ChannelHeader.Size;
-				CoCo80XChannelTableElem cteWrap =new CoCo80XChannelTableElem();
-				int  cteSize = cteWrap.Size;
+				CoCo80XChannelTableElem elem =new CoCo80XChannelTableElem();
+				int  cteSize = elem.Size;
 				// With no elements the total still counts one element; with N elements it is
 				// header plus N times the element size.
 				if (ChannelTableElems != null && ChannelTableElems.Length >0)
@@ -315,19 +315,19 @@ namespace Common
         {
             get
             {
-                ChannelTableElemWrap chainer = new ChannelTableElemWrap();
-                chainer.fCalibGain = this.fCalibGain;
-                chainer.fCalibOffset = this.fCalibOffset;
-                chainer.fFlagIntDiff = this.fFlagIntDiff;
-                chainer.fHighPassFreq = this.fHighPassFreq;
-                chainer.fSensitivity = this.fSensitivity;
-                chainer.nChannelID = this.nChannelID;
-                chainer.nChannelStatus = this.nChannelStatus;
-                chainer.nInputRange = this.nInputRange;
-                chainer.phydimension = this.PhysicalDimension;
-                chainer.quantity = this.Quantity.WrapQuantity;
-                chainer.unit = this.Unit.WrapUnit ;
-                return chainer;
+                ChannelTableElemWrap wrap = new ChannelTableElemWrap();
+                wrap.fCalibGain = this.fCalibGain;
+                wrap.fCalibOffset = this.fCalibOffset;
+                wrap.fFlagIntDiff = this.fFlagIntDiff;
+                wrap.fHighPassFreq = this.fHighPassFreq;
+                wrap.fSensitivity = this.fSensitivity;
+                wrap.nChannelID = this.nChannelID;
+                wrap.nChannelStatus = this.nChannelStatus;
+                wrap.nInputRange = this.nInputRange;
+                wrap.phydimension = this.PhysicalDimension;
+                wrap.quantity = this.Quantity.WrapQuantity;
+                wrap.unit = this.Unit.WrapUnit ;
+                return wrap;
             }
         }
 
