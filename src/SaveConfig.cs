@@ -47,17 +47,17 @@ namespace Common
 
             // Signal IDs are stored as one space-separated string, e.g. IDs 3, 7 and 12 become "3
             // 7 12".
-            StringBuilder strbulid = new StringBuilder();
+            StringBuilder idText = new StringBuilder();
             for (int i = 0; i < SaveSignals.Count; i++)
             {
-                strbulid.Append(SaveSignals[i].ToString());
+                idText.Append(SaveSignals[i].ToString());
 
                 if (i != SaveSignals.Count - 1)
                 {
-                    strbulid.Append(" ");
+                    idText.Append(" ");
                 }
             }
-            Utils.AddChild(SaveNode, "SigIDs", strbulid.ToString());
+            Utils.AddChild(SaveNode, "SigIDs", idText.ToString());
 
             // Point attributes are written only when IsSavePoints is set; LoadFromXML reads them
             // under the same condition.
@@ -86,15 +86,15 @@ namespace Common
             // empty entry and uint.Parse would throw.
             if (sIDs != "")
             {
-                string[] firstarrys = sIDs.Split(' ');
+                string[] idTokens = sIDs.Split(' ');
 
-                if (firstarrys != null)
+                if (idTokens != null)
                 {
-                    for (int i = 0; i < firstarrys.Length; i++)
+                    for (int i = 0; i < idTokens.Length; i++)
                     {
                         // Any non-numeric token, including an empty one from double spaces,
                         // throws; IDs are appended to the existing list.
-                        SaveSignals.Add(uint.Parse(firstarrys[i]));
+                        SaveSignals.Add(uint.Parse(idTokens[i]));
                     }
                 }
             }
