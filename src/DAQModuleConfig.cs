@@ -821,15 +821,15 @@ namespace Common {
         /// on this object.
         /// </summary>
         public DAQModuleConfigDSP GetDSPStruct() {
-            DAQModuleConfigDSP dspcof = new DAQModuleConfigDSP();
+            DAQModuleConfigDSP dspConfig = new DAQModuleConfigDSP();
 #pragma warning disable IDE1006
-            dspcof.partNumber = this.partNumber;
+            dspConfig.partNumber = this.partNumber;
 #pragma warning restore IDE1006
             // Copies exactly ParamLen (47) floats, so the target parameters array must hold at
             // least 47 elements or Array.Copy throws. Changing ParamLen changes what the DSP
             // structure has to hold.
-            Array.Copy(fParameters, dspcof.parameters, ParamLen);
-            return dspcof;
+            Array.Copy(fParameters, dspConfig.parameters, ParamLen);
+            return dspConfig;
         }
     }
 }
