@@ -10,37 +10,37 @@ namespace Common
 
         public SharedMMF Get(T key, bool createIfNotExists=true)
         {
-            if (!this.TryGetValue(key, out var mmfImw))
+            if (!this.TryGetValue(key, out var mmf))
             {
                 if (createIfNotExists)
                 {
                     lock (createLock)
                     {
-                        if (!this.TryGetValue(key, out mmfImw))
+                        if (!this.TryGetValue(key, out mmf))
                         {
-                            mmfImw = new SharedMMF($"EDM_SHARED_MMF_{key}") { Size = Size };
-                            mmfImw.Start();
-                            var b = TryAdd(key, mmfImw);
+                            mmf = new SharedMMF($"EDM_SHARED_MMF_{key}") { Size = Size };
+                            mmf.Start();
+                            var b = TryAdd(key, mmf);
                             System.Diagnostics.Debug.Assert(b);
                         }
                     }
                 }
             }
 
-            return mmfImw;
+            return mmf;
         }
 
         public (int start, int write, int next) Write(T key, byte[] data, int offset, int size)
         {
-            SharedMMF mmfImw = Get(key);
-            return mmfImw.Write(data, offset, size);
+            SharedMMF mmf = Get(key);
+            return mmf.Write(data, offset, size);
         }
 
         public void Stop()
         {
-            foreach (var mmfImw in Values)
+            foreach (var mmf in Values)
             {
-                mmfImw?.Stop();
+                mmf?.Stop();
             }
         }
     }
