@@ -77,26 +77,26 @@ namespace Common
             bool success = false;
 
             ///如果GUID有值，则使用GUID作为Description字段
-            byte[] gd = null;
+            byte[] guidBytes = null;
             if (pDesc != null && pDesc.Length >= 16)
             {
-                gd = pDesc.Take(16).ToArray();
+                guidBytes = pDesc.Take(16).ToArray();
                 // Byte 8 must have its top two bits set to 10 and byte 7 must have its high nibble
                 // 4. In .NET's Guid byte order these are the RFC 4122 variant and version-4
                 // markers, so only description bytes that look like a random GUID are taken as
                 // one.
-                bool isCorrect = (gd[8] & 0xC0) == 0x80;
-                bool isRight = (gd[7] & 0xF0) == 0x40;
+                bool hasRfcVariant = (guidBytes[8] & 0xC0) == 0x80;
+                bool isVersion4 = (guidBytes[7] & 0xF0) == 0x40;
                 // Both markers must match. Any description whose first 16 bytes happen to fit this
                 // pattern is read as a GUID, not as text.
-                success = isCorrect & isRight;
+                success = hasRfcVariant & isVersion4;
             }
             
             if (success)
             {
                 try
                 {
-                    testGuid = new Guid(gd);
+                    testGuid = new Guid(guidBytes);
                     Description = testGuid.ToString();
                     success = true;
                 }
