@@ -791,7 +791,7 @@ namespace Common
             TrialData trd = new TrialData();
             VibrationData vib = new VibrationData();
             ResultData rd = new ResultData();
-            Coefficient cnd = new Coefficient();
+            Coefficient coef = new Coefficient();
 
             for (nloop = 0; nloop < _TDCount; nloop++)
             {
@@ -812,8 +812,8 @@ namespace Common
             }
             for (nloop = 0; nloop < _CDCount; nloop++)
             {
-                cnd.BufferToStruct(dataBuffer, ref offset);
-                _coefData.Add(cnd);
+                coef.BufferToStruct(dataBuffer, ref offset);
+                _coefData.Add(coef);
             }
         }
 

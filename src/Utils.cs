@@ -48,12 +48,12 @@ namespace Common
         public static bool Serializer(string savePath, object objToSerialize)
         {
             XmlSerializer xmlSerializer = null;
-            TextWriter textWirter = null;
+            TextWriter textWriter = null;
             try
             {
                 xmlSerializer = new XmlSerializer(objToSerialize.GetType());
-                textWirter = new StreamWriter(savePath);
-                xmlSerializer.Serialize(textWirter, objToSerialize);
+                textWriter = new StreamWriter(savePath);
+                xmlSerializer.Serialize(textWriter, objToSerialize);
             }
             catch (XmlException xmlException)
             {
@@ -69,11 +69,11 @@ namespace Common
             }
             finally
             {
-                if (textWirter != null)
+                if (textWriter != null)
                 {
-                    textWirter.Close();
-                    textWirter.Dispose();
-                    textWirter = null;
+                    textWriter.Close();
+                    textWriter.Dispose();
+                    textWriter = null;
                 }
             }
 
