@@ -473,16 +473,16 @@ namespace Common
             if (limitAttrList.Contains(CommonConstant.LimitDataBeginFlag)
                 && limitAttrList.Contains(CommonConstant.LimitDataEndFlag))
             {
-                int saddr1 = limitAttrList.IndexOf(CommonConstant.LimitDataBeginFlag);
-                int eaddr1 = limitAttrList.IndexOf(CommonConstant.LimitDataEndFlag);
-                List<string> lnDatList = limitAttrList.GetRange(saddr1 + 1, eaddr1 - saddr1 - 1);
-                limitAttrList.RemoveRange(saddr1, eaddr1 - saddr1 + 1);
+                int dataBeginIndex = limitAttrList.IndexOf(CommonConstant.LimitDataBeginFlag);
+                int dataEndIndex = limitAttrList.IndexOf(CommonConstant.LimitDataEndFlag);
+                List<string> dataLines = limitAttrList.GetRange(dataBeginIndex + 1, dataEndIndex - dataBeginIndex - 1);
+                limitAttrList.RemoveRange(dataBeginIndex, dataEndIndex - dataBeginIndex + 1);
 
                 List<double[]> lnDat = new List<double[]>();
                 double[] vals;
-                foreach (string lnsItem in lnDatList)
+                foreach (string dataLine in dataLines)
                 {
-                    if (LimitUnit.TryParseLine(lnsItem, listSeparator
+                    if (LimitUnit.TryParseLine(dataLine, listSeparator
                         , decimalSeparator, numberGroupSeparator, out vals))
                     {
                         lnDat.Add(vals);
