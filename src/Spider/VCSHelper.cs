@@ -431,8 +431,8 @@ namespace Common.Spider
                 // Flag 3 limits carry a low and a high curve, so each element packs as two 16-byte
                 // records. For example, key 203 with 5 elements adds 160 bytes, while a
                 // single-curve key with 5 elements adds 80.
-                if (nFunc == 3) sizeOfAllElem += 32 * item.Value.Count;
-                else sizeOfAllElem += 16 * item.Value.Count;
+                if (nFunc == 3) sizeOfAllElem += 2 * SpiderChannelLimitElemDSP.ByteSize * item.Value.Count;
+                else sizeOfAllElem += SpiderChannelLimitElemDSP.ByteSize * item.Value.Count;
 
                 // Element lists that are not empty also count as lists, so each one reserves a
                 // 24-byte list record next to the time-limit lists counted above.
@@ -446,11 +446,11 @@ namespace Common.Spider
             // Layout is a 32-byte header, then one 24-byte record per list, then the element
             // records. For example, 2 lists with 5 single-curve elements in total gives 32 + 48 +
             // 80 = 160 bytes.
-            int totalSize = 32 + numOfAllList * 24 + sizeOfAllElem;
+            int totalSize = SpiderChannelLimitHeader.ByteSize + numOfAllList * SpiderChannelLimitList.ByteSize + sizeOfAllElem;
             // When time limits are mixed with other limits, the time-limit block gets its own
             // 32-byte sub-header. When every list is a time limit, the main header serves both
             // parts and no extra block is added.
-            if (numOfAllTimeLimitList > 0 && numOfAllList != numOfAllTimeLimitList) totalSize += 32;
+            if (numOfAllTimeLimitList > 0 && numOfAllList != numOfAllTimeLimitList) totalSize += SpiderChannelLimitHeader.ByteSize;
             byte[] buf = new byte[totalSize];
             SpiderChannelLimitHeader header = new SpiderChannelLimitHeader()
             {
@@ -461,7 +461,7 @@ namespace Common.Spider
             };
             // The time-limit size counts its 24-byte records plus one 32-byte header. For example,
             // 3 time limits gives 104.
-            if (numOfAllTimeLimitList > 0) header.nTimeLimitSize = numOfAllTimeLimitList * 24 + 32;
+            if (numOfAllTimeLimitList > 0) header.nTimeLimitSize = numOfAllTimeLimitList * SpiderChannelLimitList.ByteSize + SpiderChannelLimitHeader.ByteSize;
             else header.nTimeLimitSize = 0;
             if (numOfAllList == 0) header.fNotchTolerance = 0;
             else header.fNotchTolerance = (float)channelLimit.NotchValue;
@@ -477,17 +477,17 @@ namespace Common.Spider
             
             // The header goes at offset 0. index then tracks the main region that starts right
             // after it.
-            PF_ChannelLimitHeader2Buff(buf, ref header, 32);
-            int index = 32;
+            PF_ChannelLimitHeader2Buff(buf, ref header, SpiderChannelLimitHeader.ByteSize);
+            int index = SpiderChannelLimitHeader.ByteSize;
             // The time-limit region starts after all non-time list records and all element bytes,
             // so it always sits at the tail of the buffer.
-            int tIndex = 32 + (numOfAllList - numOfAllTimeLimitList) * 24 + sizeOfAllElem;
+            int tIndex = SpiderChannelLimitHeader.ByteSize + (numOfAllList - numOfAllTimeLimitList) * SpiderChannelLimitList.ByteSize + sizeOfAllElem;
             // If every list is a time limit, there is no main region and the time records follow
             // the 32-byte header directly.
             if (numOfAllList == numOfAllTimeLimitList) tIndex = index;
             if (numOfAllTimeLimitList > 0 && numOfAllList != numOfAllTimeLimitList)
             {
-                byte[] sh = new byte[32];
+                byte[] sh = new byte[SpiderChannelLimitHeader.ByteSize];
                 SpiderChannelLimitHeader hhh = new SpiderChannelLimitHeader()
                 {
                     nListNum = numOfAllTimeLimitList,
@@ -496,11 +496,11 @@ namespace Common.Spider
                     fNotchTolerance = 0,
                     nTimeLimitSize = header.nTimeLimitSize
                 };
-                PF_ChannelLimitHeader2Buff(sh, ref hhh, 32);
+                PF_ChannelLimitHeader2Buff(sh, ref hhh, SpiderChannelLimitHeader.ByteSize);
                 // The sub-header is placed at the start of the time-limit region, and that
                 // region's records follow it.
-                Buffer.BlockCopy(sh, 0, buf, tIndex, 32);
-                tIndex += 32;
+                Buffer.BlockCopy(sh, 0, buf, tIndex, SpiderChannelLimitHeader.ByteSize);
+                tIndex += SpiderChannelLimitHeader.ByteSize;
             }
 
             //SpiderChannelLimitList新结构体数据写入
@@ -519,7 +519,7 @@ namespace Common.Spider
                 if (limit.nElemNum == 0 && limit.IsTimeLimit) flag = true;
 
 
-                byte[] buf2 = new byte[24];
+                byte[] buf2 = new byte[SpiderChannelLimitList.ByteSize];
                 SpiderChannelLimitList limit0 = new SpiderChannelLimitList();
                 // Channels are folded to 0..7 when non-negative and to 8..15 when negative. For
                 // example, channel 10 becomes 2, and channel -3 becomes 11.
@@ -535,8 +535,8 @@ namespace Common.Spider
 
                 // The size is in bytes: 16 per curve point, doubled for flag 3 because of the high
                 // curve. For example, 4 elements with flag 3 gives 128.
-                if (limit.nFlag == 3) limit0.nSize = 2 * limit0.nElemNum * 16;
-                else if (limit.IsFreqLimit) limit0.nSize = limit0.nElemNum * 16;
+                if (limit.nFlag == 3) limit0.nSize = 2 * limit0.nElemNum * SpiderChannelLimitElemDSP.ByteSize;
+                else if (limit.IsFreqLimit) limit0.nSize = limit0.nElemNum * SpiderChannelLimitElemDSP.ByteSize;
                 else if (limit.nFlag == 4)
                 {
                     if (channelLimit.EnableNewLimits)
@@ -551,17 +551,17 @@ namespace Common.Spider
                     limit0.fNegative = limit.fNegative;
                 }
 
-                PF_ChannelLimitList2Buff(buf2, ref limit0, 24);
+                PF_ChannelLimitList2Buff(buf2, ref limit0, SpiderChannelLimitList.ByteSize);
 
                 if (flag)
                 {
-                    Buffer.BlockCopy(buf2, 0, buf, tIndex, 24);
-                    tIndex += 24;
+                    Buffer.BlockCopy(buf2, 0, buf, tIndex, SpiderChannelLimitList.ByteSize);
+                    tIndex += SpiderChannelLimitList.ByteSize;
                 }
                 else
                 {
-                    Buffer.BlockCopy(buf2, 0, buf, index, 24);
-                    index += 24;
+                    Buffer.BlockCopy(buf2, 0, buf, index, SpiderChannelLimitList.ByteSize);
+                    index += SpiderChannelLimitList.ByteSize;
                 }
 
                 // Records with no element bytes, and all time limits, have nothing more to write.
@@ -580,10 +580,10 @@ namespace Common.Spider
                     elem0.fStartVal = elem.fStartVal;
                     elem0.fEndVal = elem.fEndVal;
 
-                    buf2 = new byte[16];
-                    PF_ChannelLimitElem2Buff(buf2, ref elem0, 16);
-                    Buffer.BlockCopy(buf2, 0, buf, index, 16);
-                    index += 16;
+                    buf2 = new byte[SpiderChannelLimitElemDSP.ByteSize];
+                    PF_ChannelLimitElem2Buff(buf2, ref elem0, SpiderChannelLimitElemDSP.ByteSize);
+                    Buffer.BlockCopy(buf2, 0, buf, index, SpiderChannelLimitElemDSP.ByteSize);
+                    index += SpiderChannelLimitElemDSP.ByteSize;
                     // For flag 3, each point writes its low record followed immediately by its
                     // high record with the same frequencies. This interleaving is why the size
                     // counts two records per element.
@@ -595,10 +595,10 @@ namespace Common.Spider
                         elem0.fStartVal = elem.fStartHighVal;
                         elem0.fEndVal = elem.fEndHighVal;
 
-                        buf2 = new byte[16];
-                        PF_ChannelLimitElem2Buff(buf2, ref elem0, 16);
-                        Buffer.BlockCopy(buf2, 0, buf, index, 16);
-                        index += 16;
+                        buf2 = new byte[SpiderChannelLimitElemDSP.ByteSize];
+                        PF_ChannelLimitElem2Buff(buf2, ref elem0, SpiderChannelLimitElemDSP.ByteSize);
+                        Buffer.BlockCopy(buf2, 0, buf, index, SpiderChannelLimitElemDSP.ByteSize);
+                        index += SpiderChannelLimitElemDSP.ByteSize;
                     }
                 }
             }
