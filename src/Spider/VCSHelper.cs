@@ -645,7 +645,7 @@ namespace Common.Spider
             list.AddRange(list2);
             scheduleList = list;
             // For example, 3 entries take 24 + 3 * 88 = 288 bytes.
-            byte[] buffer = new byte[88 * scheduleList.Count + 24];
+            byte[] buffer = new byte[ScheduleEntry.ByteSize * scheduleList.Count + ScheduleHeaderDSP.ByteSize];
 
             ScheduleHeaderDSP sHeader = new ScheduleHeaderDSP();
             sHeader.nEntrysNum = scheduleList.Count;
@@ -690,12 +690,12 @@ namespace Common.Spider
 
             // Shock systems report the total pulse count in nR0. All others report total seconds.
             sHeader.nR0 = isShockSys ? totalPulses : totalSeconds;
-            PF_ScheduleHeader2Buff(buffer, ref sHeader, 24);
+            PF_ScheduleHeader2Buff(buffer, ref sHeader, ScheduleHeaderDSP.ByteSize);
 
             for (int i = 0; i < entries.Length; i++)
             {
                 ScheduleEntry entry = entries[i];
-                byte[] buf = new byte[88];
+                byte[] buf = new byte[ScheduleEntry.ByteSize];
                 if(entry.s_type ==ScheduleEntryType.SDT_GH_Revolution)
                 {
                     // Revolution entries are packed as run-duration entries. The conversion
@@ -717,7 +717,7 @@ namespace Common.Spider
                 }
 
 
-                Buffer.BlockCopy(buf, 0, buffer, 24 + i * 88, 88);
+                Buffer.BlockCopy(buf, 0, buffer, ScheduleHeaderDSP.ByteSize + i * ScheduleEntry.ByteSize, ScheduleEntry.ByteSize);
             }
 
             return buffer;
