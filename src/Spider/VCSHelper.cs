@@ -1834,15 +1834,15 @@ namespace Common.Spider
 
             // The transition header is 28 bytes and each point is 24 bytes. A null curve gives a
             // header-only buffer.
-            byte[] buf = new byte[28 + 24 * curve.Count];
+            byte[] buf = new byte[TransitHeaderDSP.ByteSize + TransitElemDSP.ByteSize * curve.Count];
             header.nTotalSize = buf.Length;
-            PF_TransitHeader2Buff(buf, ref header, 28);
+            PF_TransitHeader2Buff(buf, ref header, TransitHeaderDSP.ByteSize);
             for (int i = 0; i < curve.Count; i++)
             {
                 var elem = curve[i];
-                byte[] buf0 = new byte[24];
-                PF_TransitElem2Buff(buf0, ref elem, 24);
-                Buffer.BlockCopy(buf0, 0, buf, 28 + i * 24, 24);
+                byte[] buf0 = new byte[TransitElemDSP.ByteSize];
+                PF_TransitElem2Buff(buf0, ref elem, TransitElemDSP.ByteSize);
+                Buffer.BlockCopy(buf0, 0, buf, TransitHeaderDSP.ByteSize + i * TransitElemDSP.ByteSize, TransitElemDSP.ByteSize);
             }
             return buf;
         }
@@ -1856,15 +1856,15 @@ namespace Common.Spider
         {
             if (curve == null) curve = new List<CompressRateElemDSP>();
 
-            byte[] buf = new byte[16 + 16 * curve.Count];
+            byte[] buf = new byte[CompressRateHeaderDSP.ByteSize + CompressRateElemDSP.ByteSize * curve.Count];
             header.nTotalSize = buf.Length;
-            PF_CompressRateHeader2Buff(buf, ref header, 16);
+            PF_CompressRateHeader2Buff(buf, ref header, CompressRateHeaderDSP.ByteSize);
             for (int i = 0; i < curve.Count; i++)
             {
                 var elem = curve[i];
-                byte[] buf0 = new byte[16];
-                PF_CompressRateElem2Buff(buf0, ref elem, 16);
-                Buffer.BlockCopy(buf0, 0, buf, 16 + i * 16, 16);
+                byte[] buf0 = new byte[CompressRateElemDSP.ByteSize];
+                PF_CompressRateElem2Buff(buf0, ref elem, CompressRateElemDSP.ByteSize);
+                Buffer.BlockCopy(buf0, 0, buf, CompressRateHeaderDSP.ByteSize + i * CompressRateElemDSP.ByteSize, CompressRateElemDSP.ByteSize);
             }
             return buf;
         }
@@ -1879,15 +1879,15 @@ namespace Common.Spider
             if (curve == null) curve = new List<RampRateElemDSP>();
 
             // 16-byte header and 16 bytes per point. A null list gives a header-only buffer.
-            byte[] buf = new byte[16 + 16 * curve.Count];
+            byte[] buf = new byte[RampRateHeaderDSP.ByteSize + RampRateElemDSP.ByteSize * curve.Count];
             header.nTotalSize = buf.Length;
-            PF_RampRateHeader2Buff(buf, ref header, 16);
+            PF_RampRateHeader2Buff(buf, ref header, RampRateHeaderDSP.ByteSize);
             for (int i = 0; i < curve.Count; i++)
             {
                 var elem = curve[i];
-                byte[] buf0 = new byte[16];
-                PF_RampRateElem2Buff(buf0, ref elem, 16);
-                Buffer.BlockCopy(buf0, 0, buf, 16 + i * 16, 16);
+                byte[] buf0 = new byte[RampRateElemDSP.ByteSize];
+                PF_RampRateElem2Buff(buf0, ref elem, RampRateElemDSP.ByteSize);
+                Buffer.BlockCopy(buf0, 0, buf, RampRateHeaderDSP.ByteSize + i * RampRateElemDSP.ByteSize, RampRateElemDSP.ByteSize);
             }
             return buf;
         }
@@ -1902,15 +1902,15 @@ namespace Common.Spider
             if (curve == null) curve = new List<DCOffsetElemDSP>();
 
             // DC offset points are 20 bytes each, after a 16-byte header.
-            byte[] buf = new byte[16 + 20 * curve.Count];
+            byte[] buf = new byte[DCOffsetHeaderDSP.ByteSize + DCOffsetElemDSP.ByteSize * curve.Count];
             header.nTotalSize = buf.Length;
-            PF_DCOffsetHeader2Buff(buf, ref header, 16);
+            PF_DCOffsetHeader2Buff(buf, ref header, DCOffsetHeaderDSP.ByteSize);
             for (int i = 0; i < curve.Count; i++)
             {
                 var elem = curve[i];
-                byte[] buf0 = new byte[20];
-                PF_DCOffsetElem2Buff(buf0, ref elem, 20);
-                Buffer.BlockCopy(buf0, 0, buf, 16 + i * 20, 20);
+                byte[] buf0 = new byte[DCOffsetElemDSP.ByteSize];
+                PF_DCOffsetElem2Buff(buf0, ref elem, DCOffsetElemDSP.ByteSize);
+                Buffer.BlockCopy(buf0, 0, buf, DCOffsetHeaderDSP.ByteSize + i * DCOffsetElemDSP.ByteSize, DCOffsetElemDSP.ByteSize);
             }
             return buf;
         }
@@ -1925,30 +1925,30 @@ namespace Common.Spider
             // Both lists are required. Either being null gives null.
             if (itemList == null || headerList == null) return null;
             //DwellHeader(32Byte) + N*DwellListHeader(32Byte) + M*DwellListItem(32Byte)
-            int totalSize = headerList.Count * 32 + itemList.Count * 32 + 32;
+            int totalSize = headerList.Count * DwellListHeader.ByteSize + itemList.Count * DwellListItem.ByteSize + DwellHeader.ByteSize;
             byte[] buf = new byte[totalSize];
-            byte[] buf0 = new byte[32];
+            byte[] buf0 = new byte[DwellHeader.ByteSize];
             DwellHeader dHeader = new DwellHeader();
             dHeader.nTotalSize = totalSize;
             dHeader.nListNum = headerList.Count;
             PF_VCSDwellHeader2Buff(buf0, ref dHeader, (uint)buf0.Length);
             System.Buffer.BlockCopy(buf0, 0, buf, 0, buf0.Length);
-            int index = 32;
+            int index = DwellHeader.ByteSize;
             for (int i = 0; i < headerList.Count; i++)
             {
                 DwellListHeader dlHeader = headerList[i];
-                buf0 = new byte[32];
+                buf0 = new byte[DwellListHeader.ByteSize];
                 PF_VCSDwellListHeader2Buff(buf0, ref dlHeader, (uint)buf0.Length);
                 System.Buffer.BlockCopy(buf0, 0, buf, index, buf0.Length);
-                index += 32;
+                index += DwellListHeader.ByteSize;
             }
             for (int i = 0; i < itemList.Count; i++)
             {
                 DwellListItem ddItem = itemList[i];
-                buf0 = new byte[32];
+                buf0 = new byte[DwellListItem.ByteSize];
                 PF_VCSDwellItem2Buff(buf0, ref ddItem, (uint)buf0.Length);
                 System.Buffer.BlockCopy(buf0, 0, buf, index, buf0.Length);
-                index += 32;
+                index += DwellListItem.ByteSize;
             }
             return buf;
         }
