@@ -487,8 +487,8 @@ namespace Common.Spider
             if (numOfAllList == numOfAllTimeLimitList) tIndex = index;
             if (numOfAllTimeLimitList > 0 && numOfAllList != numOfAllTimeLimitList)
             {
-                byte[] sh = new byte[SpiderChannelLimitHeader.ByteSize];
-                SpiderChannelLimitHeader hhh = new SpiderChannelLimitHeader()
+                byte[] timeHeaderBytes = new byte[SpiderChannelLimitHeader.ByteSize];
+                SpiderChannelLimitHeader timeLimitHeader = new SpiderChannelLimitHeader()
                 {
                     nListNum = numOfAllTimeLimitList,
                     nType = 0,
@@ -496,10 +496,10 @@ namespace Common.Spider
                     fNotchTolerance = 0,
                     nTimeLimitSize = header.nTimeLimitSize
                 };
-                PF_ChannelLimitHeader2Buff(sh, ref hhh, SpiderChannelLimitHeader.ByteSize);
+                PF_ChannelLimitHeader2Buff(timeHeaderBytes, ref timeLimitHeader, SpiderChannelLimitHeader.ByteSize);
                 // The sub-header is placed at the start of the time-limit region, and that
                 // region's records follow it.
-                Buffer.BlockCopy(sh, 0, buf, tIndex, SpiderChannelLimitHeader.ByteSize);
+                Buffer.BlockCopy(timeHeaderBytes, 0, buf, tIndex, SpiderChannelLimitHeader.ByteSize);
                 tIndex += SpiderChannelLimitHeader.ByteSize;
             }
 
@@ -675,13 +675,13 @@ namespace Common.Spider
             if (k > 0)
             {
                 sHeader.nR2 = k;
-                var entryL = new ScheduleEntry[k];
-                Array.Copy(entries, entryL, k);
-                GetScheduleInfo(entryL, out totalSeconds, out maxLevel, out totalPulses, recalculateStepSineEntryTime);
+                var leadingEntries = new ScheduleEntry[k];
+                Array.Copy(entries, leadingEntries, k);
+                GetScheduleInfo(leadingEntries, out totalSeconds, out maxLevel, out totalPulses, recalculateStepSineEntryTime);
 
                 // Copying back keeps any values updated in the partial array, such as loop links
                 // and step-sine counts, in the array that gets packed.
-                Array.Copy(entryL, entries, k);
+                Array.Copy(leadingEntries, entries, k);
             }
             else
             {
@@ -709,11 +709,11 @@ namespace Common.Spider
                     // Multi-sweep records have bytes 20..23 overwritten after packing: a 16-bit
                     // repeat count from param3, then a 16-bit flag that is 1 when param5 is
                     // nonzero and 0 otherwise.
-                    int chs = entry.param5 == 0 ? 0 : 1;
-                    byte[] chss = BitConverter.GetBytes((short)chs);
+                    int flag = entry.param5 == 0 ? 0 : 1;
+                    byte[] flagBytes = BitConverter.GetBytes((short)flag);
                     byte[] times = BitConverter.GetBytes((short)entry.param3);
                     Array.Copy(times, 0, buf, 20, 2);
-                    Array.Copy(chss, 0, buf, 22, 2);
+                    Array.Copy(flagBytes, 0, buf, 22, 2);
                 }
 
 
