@@ -523,7 +523,7 @@ namespace Common.Spider
                 SpiderChannelLimitList limit0 = new SpiderChannelLimitList();
                 // Channels are folded to 0..7 when non-negative and to 8..15 when negative. For
                 // example, channel 10 becomes 2, and channel -3 becomes 11.
-                if (limit.nChannel >= 0) limit0.nChannel = (int)(limit.nChannel % 8);
+                if (limit.nChannel >= 0) limit0.nChannel = limit.nChannel % 8;
                 else limit0.nChannel = (0 - limit.nChannel) % 8 + 8;
                 
                 limit0.nChanEnable = limit.nChanEnable;
