@@ -33,10 +33,10 @@ namespace Common
 			{
 				ChannelHeader.LoadFromXML(node);
 			}
-			XmlNode nodeT=hardwareNode.SelectSingleNode(CommonConstant.elem_HardwareInfoElements) ;
-			if(nodeT!= null)
+			XmlNode elementsNode=hardwareNode.SelectSingleNode(CommonConstant.elem_HardwareInfoElements) ;
+			if(elementsNode!= null)
 			{
-				XmlNodeList nodeList = nodeT.SelectNodes(CommonConstant.elem_HardwareInfoChannelElement);
+				XmlNodeList nodeList = elementsNode.SelectNodes(CommonConstant.elem_HardwareInfoChannelElement);
 				if (nodeList != null) 
 				{
 					
@@ -67,10 +67,10 @@ namespace Common
             {
                 ChannelHeader.LoadFromChtXML(node);
             }            
-            XmlNode nodeT = hardwareNode.SelectSingleNode("ChannelTableElems");
-            if (nodeT != null)
+            XmlNode elementsNode = hardwareNode.SelectSingleNode("ChannelTableElems");
+            if (elementsNode != null)
             {
-                XmlNodeList nodeList = nodeT.SelectNodes("ChannelTableElem");
+                XmlNodeList nodeList = elementsNode.SelectNodes("ChannelTableElem");
                 if (nodeList != null)
                 {
                     for (int j = 0; j < nodeList.Count; j++)
@@ -130,8 +130,8 @@ namespace Common
 				// Element size is taken from a fresh element because every element has the same
 				// fixed binary size.
 				int size = ChannelHeader.Size;
-				CoCo80XChannelTableElem cteWrap =new CoCo80XChannelTableElem();
-				int  cteSize = cteWrap.Size;
+				CoCo80XChannelTableElem elem =new CoCo80XChannelTableElem();
+				int  cteSize = elem.Size;
 				// With no elements the total still counts one element; with N elements it is
 				// header plus N times the element size.
 				if (ChannelTableElems != null && ChannelTableElems.Length >0)
@@ -315,19 +315,19 @@ namespace Common
         {
             get
             {
-                ChannelTableElemWrap chainer = new ChannelTableElemWrap();
-                chainer.fCalibGain = this.fCalibGain;
-                chainer.fCalibOffset = this.fCalibOffset;
-                chainer.fFlagIntDiff = this.fFlagIntDiff;
-                chainer.fHighPassFreq = this.fHighPassFreq;
-                chainer.fSensitivity = this.fSensitivity;
-                chainer.nChannelID = this.nChannelID;
-                chainer.nChannelStatus = this.nChannelStatus;
-                chainer.nInputRange = this.nInputRange;
-                chainer.phydimension = this.PhysicalDimension;
-                chainer.quantity = this.Quantity.WrapQuantity;
-                chainer.unit = this.Unit.WrapUnit ;
-                return chainer;
+                ChannelTableElemWrap wrap = new ChannelTableElemWrap();
+                wrap.fCalibGain = this.fCalibGain;
+                wrap.fCalibOffset = this.fCalibOffset;
+                wrap.fFlagIntDiff = this.fFlagIntDiff;
+                wrap.fHighPassFreq = this.fHighPassFreq;
+                wrap.fSensitivity = this.fSensitivity;
+                wrap.nChannelID = this.nChannelID;
+                wrap.nChannelStatus = this.nChannelStatus;
+                wrap.nInputRange = this.nInputRange;
+                wrap.phydimension = this.PhysicalDimension;
+                wrap.quantity = this.Quantity.WrapQuantity;
+                wrap.unit = this.Unit.WrapUnit ;
+                return wrap;
             }
         }
 
@@ -491,12 +491,12 @@ namespace Common
 		/// <param name="node"></param>
 		public void SaveToXML(XmlNode node)
 		{
-			Utils.AddChild(node, "ChannelID", (int)nChannelID, false) ;
-			Utils.AddChild(node, "InputRange", (int)nInputRange, false) ;
-			Utils.AddChild(node, "ChannelStatus", (int)nChannelStatus, false) ;
-			Utils.AddChild(node, "HighPassFreq", (float)fHighPassFreq, false) ;
-			Utils.AddChild(node, "CalibGain", (float)fCalibGain, false) ;
-			Utils.AddChild(node, "CalibOffset", (float)fCalibOffset, false) ;
+			Utils.AddChild(node, "ChannelID", nChannelID, false) ;
+			Utils.AddChild(node, "InputRange", nInputRange, false) ;
+			Utils.AddChild(node, "ChannelStatus", nChannelStatus, false) ;
+			Utils.AddChild(node, "HighPassFreq", fHighPassFreq, false) ;
+			Utils.AddChild(node, "CalibGain", fCalibGain, false) ;
+			Utils.AddChild(node, "CalibOffset", fCalibOffset, false) ;
           
             XmlNode subNode = Utils.AddAndReturnChild(node, CommonConstant.Unit, "");
 			Unit.SaveToXML(subNode) ;
@@ -504,8 +504,8 @@ namespace Common
 			Quantity.SaveToXML(subNode) ;
             subNode = Utils.AddAndReturnChild(node, CommonConstant.PhysDim, "");
 			PhysicalDimension.SaveToXML(subNode) ;
-			Utils.AddChild(node, "Sensitivity", (float)fSensitivity, false) ;
-			Utils.AddChild(node, "FlagIntDiff", (float)fFlagIntDiff, false) ;
+			Utils.AddChild(node, "Sensitivity", fSensitivity, false) ;
+			Utils.AddChild(node, "FlagIntDiff", fFlagIntDiff, false) ;
             Utils.AddChild(node, "Label", this.Label, false);
             Utils.AddChild(node, "Factor", this.factor, false);
 		}

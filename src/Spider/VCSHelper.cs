@@ -431,8 +431,8 @@ namespace Common.Spider
                 // Flag 3 limits carry a low and a high curve, so each element packs as two 16-byte
                 // records. For example, key 203 with 5 elements adds 160 bytes, while a
                 // single-curve key with 5 elements adds 80.
-                if (nFunc == 3) sizeOfAllElem += 32 * item.Value.Count;
-                else sizeOfAllElem += 16 * item.Value.Count;
+                if (nFunc == 3) sizeOfAllElem += 2 * SpiderChannelLimitElemDSP.ByteSize * item.Value.Count;
+                else sizeOfAllElem += SpiderChannelLimitElemDSP.ByteSize * item.Value.Count;
 
                 // Element lists that are not empty also count as lists, so each one reserves a
                 // 24-byte list record next to the time-limit lists counted above.
@@ -446,11 +446,11 @@ namespace Common.Spider
             // Layout is a 32-byte header, then one 24-byte record per list, then the element
             // records. For example, 2 lists with 5 single-curve elements in total gives 32 + 48 +
             // 80 = 160 bytes.
-            int totalSize = 32 + numOfAllList * 24 + sizeOfAllElem;
+            int totalSize = SpiderChannelLimitHeader.ByteSize + numOfAllList * SpiderChannelLimitList.ByteSize + sizeOfAllElem;
             // When time limits are mixed with other limits, the time-limit block gets its own
             // 32-byte sub-header. When every list is a time limit, the main header serves both
             // parts and no extra block is added.
-            if (numOfAllTimeLimitList > 0 && numOfAllList != numOfAllTimeLimitList) totalSize += 32;
+            if (numOfAllTimeLimitList > 0 && numOfAllList != numOfAllTimeLimitList) totalSize += SpiderChannelLimitHeader.ByteSize;
             byte[] buf = new byte[totalSize];
             SpiderChannelLimitHeader header = new SpiderChannelLimitHeader()
             {
@@ -461,7 +461,7 @@ namespace Common.Spider
             };
             // The time-limit size counts its 24-byte records plus one 32-byte header. For example,
             // 3 time limits gives 104.
-            if (numOfAllTimeLimitList > 0) header.nTimeLimitSize = numOfAllTimeLimitList * 24 + 32;
+            if (numOfAllTimeLimitList > 0) header.nTimeLimitSize = numOfAllTimeLimitList * SpiderChannelLimitList.ByteSize + SpiderChannelLimitHeader.ByteSize;
             else header.nTimeLimitSize = 0;
             if (numOfAllList == 0) header.fNotchTolerance = 0;
             else header.fNotchTolerance = (float)channelLimit.NotchValue;
@@ -477,18 +477,18 @@ namespace Common.Spider
             
             // The header goes at offset 0. index then tracks the main region that starts right
             // after it.
-            PF_ChannelLimitHeader2Buff(buf, ref header, 32);
-            int index = 32;
+            PF_ChannelLimitHeader2Buff(buf, ref header, SpiderChannelLimitHeader.ByteSize);
+            int index = SpiderChannelLimitHeader.ByteSize;
             // The time-limit region starts after all non-time list records and all element bytes,
             // so it always sits at the tail of the buffer.
-            int tIndex = 32 + (numOfAllList - numOfAllTimeLimitList) * 24 + sizeOfAllElem;
+            int tIndex = SpiderChannelLimitHeader.ByteSize + (numOfAllList - numOfAllTimeLimitList) * SpiderChannelLimitList.ByteSize + sizeOfAllElem;
             // If every list is a time limit, there is no main region and the time records follow
             // the 32-byte header directly.
             if (numOfAllList == numOfAllTimeLimitList) tIndex = index;
             if (numOfAllTimeLimitList > 0 && numOfAllList != numOfAllTimeLimitList)
             {
-                byte[] sh = new byte[32];
-                SpiderChannelLimitHeader hhh = new SpiderChannelLimitHeader()
+                byte[] timeHeaderBytes = new byte[SpiderChannelLimitHeader.ByteSize];
+                SpiderChannelLimitHeader timeLimitHeader = new SpiderChannelLimitHeader()
                 {
                     nListNum = numOfAllTimeLimitList,
                     nType = 0,
@@ -496,11 +496,11 @@ namespace Common.Spider
                     fNotchTolerance = 0,
                     nTimeLimitSize = header.nTimeLimitSize
                 };
-                PF_ChannelLimitHeader2Buff(sh, ref hhh, 32);
+                PF_ChannelLimitHeader2Buff(timeHeaderBytes, ref timeLimitHeader, SpiderChannelLimitHeader.ByteSize);
                 // The sub-header is placed at the start of the time-limit region, and that
                 // region's records follow it.
-                Buffer.BlockCopy(sh, 0, buf, tIndex, 32);
-                tIndex += 32;
+                Buffer.BlockCopy(timeHeaderBytes, 0, buf, tIndex, SpiderChannelLimitHeader.ByteSize);
+                tIndex += SpiderChannelLimitHeader.ByteSize;
             }
 
             //SpiderChannelLimitList新结构体数据写入
@@ -519,11 +519,11 @@ namespace Common.Spider
                 if (limit.nElemNum == 0 && limit.IsTimeLimit) flag = true;
 
 
-                byte[] buf2 = new byte[24];
+                byte[] buf2 = new byte[SpiderChannelLimitList.ByteSize];
                 SpiderChannelLimitList limit0 = new SpiderChannelLimitList();
                 // Channels are folded to 0..7 when non-negative and to 8..15 when negative. For
                 // example, channel 10 becomes 2, and channel -3 becomes 11.
-                if (limit.nChannel >= 0) limit0.nChannel = (int)(limit.nChannel % 8);
+                if (limit.nChannel >= 0) limit0.nChannel = limit.nChannel % 8;
                 else limit0.nChannel = (0 - limit.nChannel) % 8 + 8;
                 
                 limit0.nChanEnable = limit.nChanEnable;
@@ -535,8 +535,8 @@ namespace Common.Spider
 
                 // The size is in bytes: 16 per curve point, doubled for flag 3 because of the high
                 // curve. For example, 4 elements with flag 3 gives 128.
-                if (limit.nFlag == 3) limit0.nSize = 2 * limit0.nElemNum * 16;
-                else if (limit.IsFreqLimit) limit0.nSize = limit0.nElemNum * 16;
+                if (limit.nFlag == 3) limit0.nSize = 2 * limit0.nElemNum * SpiderChannelLimitElemDSP.ByteSize;
+                else if (limit.IsFreqLimit) limit0.nSize = limit0.nElemNum * SpiderChannelLimitElemDSP.ByteSize;
                 else if (limit.nFlag == 4)
                 {
                     if (channelLimit.EnableNewLimits)
@@ -551,17 +551,17 @@ namespace Common.Spider
                     limit0.fNegative = limit.fNegative;
                 }
 
-                PF_ChannelLimitList2Buff(buf2, ref limit0, 24);
+                PF_ChannelLimitList2Buff(buf2, ref limit0, SpiderChannelLimitList.ByteSize);
 
                 if (flag)
                 {
-                    Buffer.BlockCopy(buf2, 0, buf, tIndex, 24);
-                    tIndex += 24;
+                    Buffer.BlockCopy(buf2, 0, buf, tIndex, SpiderChannelLimitList.ByteSize);
+                    tIndex += SpiderChannelLimitList.ByteSize;
                 }
                 else
                 {
-                    Buffer.BlockCopy(buf2, 0, buf, index, 24);
-                    index += 24;
+                    Buffer.BlockCopy(buf2, 0, buf, index, SpiderChannelLimitList.ByteSize);
+                    index += SpiderChannelLimitList.ByteSize;
                 }
 
                 // Records with no element bytes, and all time limits, have nothing more to write.
@@ -580,10 +580,10 @@ namespace Common.Spider
                     elem0.fStartVal = elem.fStartVal;
                     elem0.fEndVal = elem.fEndVal;
 
-                    buf2 = new byte[16];
-                    PF_ChannelLimitElem2Buff(buf2, ref elem0, 16);
-                    Buffer.BlockCopy(buf2, 0, buf, index, 16);
-                    index += 16;
+                    buf2 = new byte[SpiderChannelLimitElemDSP.ByteSize];
+                    PF_ChannelLimitElem2Buff(buf2, ref elem0, SpiderChannelLimitElemDSP.ByteSize);
+                    Buffer.BlockCopy(buf2, 0, buf, index, SpiderChannelLimitElemDSP.ByteSize);
+                    index += SpiderChannelLimitElemDSP.ByteSize;
                     // For flag 3, each point writes its low record followed immediately by its
                     // high record with the same frequencies. This interleaving is why the size
                     // counts two records per element.
@@ -595,10 +595,10 @@ namespace Common.Spider
                         elem0.fStartVal = elem.fStartHighVal;
                         elem0.fEndVal = elem.fEndHighVal;
 
-                        buf2 = new byte[16];
-                        PF_ChannelLimitElem2Buff(buf2, ref elem0, 16);
-                        Buffer.BlockCopy(buf2, 0, buf, index, 16);
-                        index += 16;
+                        buf2 = new byte[SpiderChannelLimitElemDSP.ByteSize];
+                        PF_ChannelLimitElem2Buff(buf2, ref elem0, SpiderChannelLimitElemDSP.ByteSize);
+                        Buffer.BlockCopy(buf2, 0, buf, index, SpiderChannelLimitElemDSP.ByteSize);
+                        index += SpiderChannelLimitElemDSP.ByteSize;
                     }
                 }
             }
@@ -645,7 +645,7 @@ namespace Common.Spider
             list.AddRange(list2);
             scheduleList = list;
             // For example, 3 entries take 24 + 3 * 88 = 288 bytes.
-            byte[] buffer = new byte[88 * scheduleList.Count + 24];
+            byte[] buffer = new byte[ScheduleEntry.ByteSize * scheduleList.Count + ScheduleHeaderDSP.ByteSize];
 
             ScheduleHeaderDSP sHeader = new ScheduleHeaderDSP();
             sHeader.nEntrysNum = scheduleList.Count;
@@ -675,13 +675,13 @@ namespace Common.Spider
             if (k > 0)
             {
                 sHeader.nR2 = k;
-                var entryL = new ScheduleEntry[k];
-                Array.Copy(entries, entryL, k);
-                GetScheduleInfo(entryL, out totalSeconds, out maxLevel, out totalPulses, recalculateStepSineEntryTime);
+                var leadingEntries = new ScheduleEntry[k];
+                Array.Copy(entries, leadingEntries, k);
+                GetScheduleInfo(leadingEntries, out totalSeconds, out maxLevel, out totalPulses, recalculateStepSineEntryTime);
 
                 // Copying back keeps any values updated in the partial array, such as loop links
                 // and step-sine counts, in the array that gets packed.
-                Array.Copy(entryL, entries, k);
+                Array.Copy(leadingEntries, entries, k);
             }
             else
             {
@@ -690,12 +690,12 @@ namespace Common.Spider
 
             // Shock systems report the total pulse count in nR0. All others report total seconds.
             sHeader.nR0 = isShockSys ? totalPulses : totalSeconds;
-            PF_ScheduleHeader2Buff(buffer, ref sHeader, 24);
+            PF_ScheduleHeader2Buff(buffer, ref sHeader, ScheduleHeaderDSP.ByteSize);
 
             for (int i = 0; i < entries.Length; i++)
             {
                 ScheduleEntry entry = entries[i];
-                byte[] buf = new byte[88];
+                byte[] buf = new byte[ScheduleEntry.ByteSize];
                 if(entry.s_type ==ScheduleEntryType.SDT_GH_Revolution)
                 {
                     // Revolution entries are packed as run-duration entries. The conversion
@@ -709,15 +709,15 @@ namespace Common.Spider
                     // Multi-sweep records have bytes 20..23 overwritten after packing: a 16-bit
                     // repeat count from param3, then a 16-bit flag that is 1 when param5 is
                     // nonzero and 0 otherwise.
-                    int chs = entry.param5 == 0 ? 0 : 1;
-                    byte[] chss = BitConverter.GetBytes((short)chs);
+                    int flag = entry.param5 == 0 ? 0 : 1;
+                    byte[] flagBytes = BitConverter.GetBytes((short)flag);
                     byte[] times = BitConverter.GetBytes((short)entry.param3);
                     Array.Copy(times, 0, buf, 20, 2);
-                    Array.Copy(chss, 0, buf, 22, 2);
+                    Array.Copy(flagBytes, 0, buf, 22, 2);
                 }
 
 
-                Buffer.BlockCopy(buf, 0, buffer, 24 + i * 88, 88);
+                Buffer.BlockCopy(buf, 0, buffer, ScheduleHeaderDSP.ByteSize + i * ScheduleEntry.ByteSize, ScheduleEntry.ByteSize);
             }
 
             return buffer;
@@ -1834,15 +1834,15 @@ namespace Common.Spider
 
             // The transition header is 28 bytes and each point is 24 bytes. A null curve gives a
             // header-only buffer.
-            byte[] buf = new byte[28 + 24 * curve.Count];
+            byte[] buf = new byte[TransitHeaderDSP.ByteSize + TransitElemDSP.ByteSize * curve.Count];
             header.nTotalSize = buf.Length;
-            PF_TransitHeader2Buff(buf, ref header, 28);
+            PF_TransitHeader2Buff(buf, ref header, TransitHeaderDSP.ByteSize);
             for (int i = 0; i < curve.Count; i++)
             {
                 var elem = curve[i];
-                byte[] buf0 = new byte[24];
-                PF_TransitElem2Buff(buf0, ref elem, 24);
-                Buffer.BlockCopy(buf0, 0, buf, 28 + i * 24, 24);
+                byte[] buf0 = new byte[TransitElemDSP.ByteSize];
+                PF_TransitElem2Buff(buf0, ref elem, TransitElemDSP.ByteSize);
+                Buffer.BlockCopy(buf0, 0, buf, TransitHeaderDSP.ByteSize + i * TransitElemDSP.ByteSize, TransitElemDSP.ByteSize);
             }
             return buf;
         }
@@ -1856,15 +1856,15 @@ namespace Common.Spider
         {
             if (curve == null) curve = new List<CompressRateElemDSP>();
 
-            byte[] buf = new byte[16 + 16 * curve.Count];
+            byte[] buf = new byte[CompressRateHeaderDSP.ByteSize + CompressRateElemDSP.ByteSize * curve.Count];
             header.nTotalSize = buf.Length;
-            PF_CompressRateHeader2Buff(buf, ref header, 16);
+            PF_CompressRateHeader2Buff(buf, ref header, CompressRateHeaderDSP.ByteSize);
             for (int i = 0; i < curve.Count; i++)
             {
                 var elem = curve[i];
-                byte[] buf0 = new byte[16];
-                PF_CompressRateElem2Buff(buf0, ref elem, 16);
-                Buffer.BlockCopy(buf0, 0, buf, 16 + i * 16, 16);
+                byte[] buf0 = new byte[CompressRateElemDSP.ByteSize];
+                PF_CompressRateElem2Buff(buf0, ref elem, CompressRateElemDSP.ByteSize);
+                Buffer.BlockCopy(buf0, 0, buf, CompressRateHeaderDSP.ByteSize + i * CompressRateElemDSP.ByteSize, CompressRateElemDSP.ByteSize);
             }
             return buf;
         }
@@ -1879,15 +1879,15 @@ namespace Common.Spider
             if (curve == null) curve = new List<RampRateElemDSP>();
 
             // 16-byte header and 16 bytes per point. A null list gives a header-only buffer.
-            byte[] buf = new byte[16 + 16 * curve.Count];
+            byte[] buf = new byte[RampRateHeaderDSP.ByteSize + RampRateElemDSP.ByteSize * curve.Count];
             header.nTotalSize = buf.Length;
-            PF_RampRateHeader2Buff(buf, ref header, 16);
+            PF_RampRateHeader2Buff(buf, ref header, RampRateHeaderDSP.ByteSize);
             for (int i = 0; i < curve.Count; i++)
             {
                 var elem = curve[i];
-                byte[] buf0 = new byte[16];
-                PF_RampRateElem2Buff(buf0, ref elem, 16);
-                Buffer.BlockCopy(buf0, 0, buf, 16 + i * 16, 16);
+                byte[] buf0 = new byte[RampRateElemDSP.ByteSize];
+                PF_RampRateElem2Buff(buf0, ref elem, RampRateElemDSP.ByteSize);
+                Buffer.BlockCopy(buf0, 0, buf, RampRateHeaderDSP.ByteSize + i * RampRateElemDSP.ByteSize, RampRateElemDSP.ByteSize);
             }
             return buf;
         }
@@ -1902,15 +1902,15 @@ namespace Common.Spider
             if (curve == null) curve = new List<DCOffsetElemDSP>();
 
             // DC offset points are 20 bytes each, after a 16-byte header.
-            byte[] buf = new byte[16 + 20 * curve.Count];
+            byte[] buf = new byte[DCOffsetHeaderDSP.ByteSize + DCOffsetElemDSP.ByteSize * curve.Count];
             header.nTotalSize = buf.Length;
-            PF_DCOffsetHeader2Buff(buf, ref header, 16);
+            PF_DCOffsetHeader2Buff(buf, ref header, DCOffsetHeaderDSP.ByteSize);
             for (int i = 0; i < curve.Count; i++)
             {
                 var elem = curve[i];
-                byte[] buf0 = new byte[20];
-                PF_DCOffsetElem2Buff(buf0, ref elem, 20);
-                Buffer.BlockCopy(buf0, 0, buf, 16 + i * 20, 20);
+                byte[] buf0 = new byte[DCOffsetElemDSP.ByteSize];
+                PF_DCOffsetElem2Buff(buf0, ref elem, DCOffsetElemDSP.ByteSize);
+                Buffer.BlockCopy(buf0, 0, buf, DCOffsetHeaderDSP.ByteSize + i * DCOffsetElemDSP.ByteSize, DCOffsetElemDSP.ByteSize);
             }
             return buf;
         }
@@ -1925,30 +1925,30 @@ namespace Common.Spider
             // Both lists are required. Either being null gives null.
             if (itemList == null || headerList == null) return null;
             //DwellHeader(32Byte) + N*DwellListHeader(32Byte) + M*DwellListItem(32Byte)
-            int totalSize = headerList.Count * 32 + itemList.Count * 32 + 32;
+            int totalSize = headerList.Count * DwellListHeader.ByteSize + itemList.Count * DwellListItem.ByteSize + DwellHeader.ByteSize;
             byte[] buf = new byte[totalSize];
-            byte[] buf0 = new byte[32];
+            byte[] buf0 = new byte[DwellHeader.ByteSize];
             DwellHeader dHeader = new DwellHeader();
             dHeader.nTotalSize = totalSize;
             dHeader.nListNum = headerList.Count;
             PF_VCSDwellHeader2Buff(buf0, ref dHeader, (uint)buf0.Length);
             System.Buffer.BlockCopy(buf0, 0, buf, 0, buf0.Length);
-            int index = 32;
+            int index = DwellHeader.ByteSize;
             for (int i = 0; i < headerList.Count; i++)
             {
                 DwellListHeader dlHeader = headerList[i];
-                buf0 = new byte[32];
+                buf0 = new byte[DwellListHeader.ByteSize];
                 PF_VCSDwellListHeader2Buff(buf0, ref dlHeader, (uint)buf0.Length);
                 System.Buffer.BlockCopy(buf0, 0, buf, index, buf0.Length);
-                index += 32;
+                index += DwellListHeader.ByteSize;
             }
             for (int i = 0; i < itemList.Count; i++)
             {
                 DwellListItem ddItem = itemList[i];
-                buf0 = new byte[32];
+                buf0 = new byte[DwellListItem.ByteSize];
                 PF_VCSDwellItem2Buff(buf0, ref ddItem, (uint)buf0.Length);
                 System.Buffer.BlockCopy(buf0, 0, buf, index, buf0.Length);
-                index += 32;
+                index += DwellListItem.ByteSize;
             }
             return buf;
         }

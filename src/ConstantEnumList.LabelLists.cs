@@ -142,8 +142,7 @@ namespace Common
         public static List<string> ToStringList(this Enum eEnum)
         {
             // Lists every member of the enum's type, not only the value it is called on.
-            var lstItems = Enum.GetValues(eEnum.GetType()).Cast<Enum>().Select(d => d.ToString()).ToList();
-            return lstItems;
+            return Enum.GetValues(eEnum.GetType()).Cast<Enum>().Select(d => d.ToString()).ToList();
         }
 
         public static Dictionary<int,string> ToDictionary(this Enum eEnum)
@@ -151,24 +150,22 @@ namespace Common
             // Keys are the numeric values of the members. Two members that share a value would
             // give a duplicate key, which makes ToDictionary throw.
             var lstItem = Enum.GetValues(eEnum.GetType()).Cast<Enum>().Select(
-              d => new j<int, string>(
+              d => new IdNamePair<int, string>(
                    (int)Enum.Parse(eEnum.GetType(), Enum.GetName(eEnum.GetType(), d)),
                    d.ToString())).ToList();
            
-            var dictionary = lstItem.ToDictionary(c => c.ID, c => c.Name);
-            return dictionary;
+            return lstItem.ToDictionary(c => c.ID, c => c.Name);
         }
 
         public static Dictionary<int, string> ToDictionaryDescription(this Enum eEnum)
         {
             // Same as ToDictionary, except each value is the member's description text.
             var lstItem = Enum.GetValues(eEnum.GetType()).Cast<Enum>().Select(
-              d => new j<int, string>(
+              d => new IdNamePair<int, string>(
                    (int)Enum.Parse(eEnum.GetType(), Enum.GetName(eEnum.GetType(), d)),
                    d.ToDescriptionName())).ToList();
 
-            var dictionary = lstItem.ToDictionary(c => c.ID, c => c.Name);
-            return dictionary;
+            return lstItem.ToDictionary(c => c.ID, c => c.Name);
         }
     }
 
