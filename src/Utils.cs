@@ -966,17 +966,8 @@ namespace Common
 
         public static T[] ParseDataString<T>(string dataString)
         {
-            List<T> lstData = new List<T>();
-            string[] arrData = dataString.Split(' ');
-            foreach (string s in arrData)
-            {
-                if (!string.IsNullOrEmpty(s))
-                {
-                    lstData.Add((T)Convert.ChangeType(s, typeof(T), CultureInfo.InvariantCulture));
-                }
-            }
-
-            return lstData.ToArray();
+            // Same parsing as ParseIDString<T>: empty entries between spaces are skipped.
+            return ParseIDString<T>(dataString).ToArray();
         }
 
         #endregion
