@@ -366,9 +366,9 @@ namespace Common
                             DateTime time1 = DateTime.Parse(item.logTime);
                             if (!TimeFormatSetting.Current.IsUTC)
                             {
-                                // The local offset in effect at that time is added, so daylight
-                                // saving time is taken into account.
-                                time1 = time1.Add(TimeZoneInfo.Local.GetUtcOffset(DateTime.SpecifyKind(time1, DateTimeKind.Utc)));
+                                // The stored UTC time is shown as local time, daylight saving
+                                // time included.
+                                time1 = Utils.GetLocalTime(time1, TimeZoneInfo.Utc);
                             };
                             // Rewrites the time as month-day-year, hours:minutes:seconds, the same
                             // layout Init uses.
@@ -396,7 +396,7 @@ namespace Common
                             DateTime time1 = DateTime.Parse(item.logTime);
                             if (!TimeFormatSetting.Current.IsUTC)
                             {
-                                time1 = time1.Add(TimeZoneInfo.Local.GetUtcOffset(DateTime.SpecifyKind(time1, DateTimeKind.Utc)));
+                                time1 = Utils.GetLocalTime(time1, TimeZoneInfo.Utc);
                             };
                             item.logTime = string.Format("{0}-{1}-", time1.Month, time1.Day) + string.Format("{0:yyyy, HH:mm:ss}", time1);
                             // Each later record is inserted at the front, so the list ends up
