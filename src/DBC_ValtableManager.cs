@@ -32,44 +32,44 @@ namespace Common
                     {
                         try
                         {
-                        // Splitting on single spaces breaks labels with spaces into several
-                        // tokens; the else branch joins them back.
-                        var tokens = sLine.Split(SplitFlag);
-                        DBC_Valtable temp = new DBC_Valtable();
-                        temp.MsgID = Convert.ToUInt32((tokens[1]));
-                        temp.SignalName = tokens[2];
+                            // Splitting on single spaces breaks labels with spaces into several
+                            // tokens; the else branch joins them back.
+                            var tokens = sLine.Split(SplitFlag);
+                            DBC_Valtable temp = new DBC_Valtable();
+                            temp.MsgID = Convert.ToUInt32((tokens[1]));
+                            temp.SignalName = tokens[2];
 
-                        int key;
-                        var keyValues = new Dictionary<int, string>();
-                        int lastKey = -1;
-                        bool inLabel = false;
-                        // Stops one short of the end so i + 1 stays in range; the last token,
-                        // usually the closing ";", is never read as a key.
-                        for (int i = 3; i < tokens.Length - 1; i++)
-                        {
-                            if (!inLabel && int.TryParse(tokens[i], out key))
+                            int key;
+                            var keyValues = new Dictionary<int, string>();
+                            int lastKey = -1;
+                            bool inLabel = false;
+                            // Stops one short of the end so i + 1 stays in range; the last token,
+                            // usually the closing ";", is never read as a key.
+                            for (int i = 3; i < tokens.Length - 1; i++)
                             {
-                                keyValues[key] = tokens[i + 1].Replace("\"", "");
-                                inLabel = tokens[i + 1].Count(c => c == '"') % 2 == 1;
-                                lastKey = key;
-                                i++;
+                                if (!inLabel && int.TryParse(tokens[i], out key))
+                                {
+                                    keyValues[key] = tokens[i + 1].Replace("\"", "");
+                                    inLabel = tokens[i + 1].Count(c => c == '"') % 2 == 1;
+                                    lastKey = key;
+                                    i++;
+                                }
+                                else
+                                {
+
+                                    // A text token before any number uses key -1, which has not been
+                                    // added, so the lookup throws and the catch skips this line.
+                                    keyValues[lastKey] = keyValues[lastKey] + " " + tokens[i].Replace("\"", "");
+                                    if (tokens[i].Count(c => c == '"') % 2 == 1)
+                                        inLabel = !inLabel;
+
+
+                                }
+
                             }
-                            else
-                            {
+                            temp.KeyValues = keyValues;
 
-                                // A text token before any number uses key -1, which has not been
-                                // added, so the lookup throws and the catch skips this line.
-                                keyValues[lastKey] = keyValues[lastKey] + " " + tokens[i].Replace("\"", "");
-                                if (tokens[i].Count(c => c == '"') % 2 == 1)
-                                    inLabel = !inLabel;
-
-
-                            }
-
-                        }
-                        temp.KeyValues = keyValues;
-
-                        ValtableList.Add(temp);
+                            ValtableList.Add(temp);
                         }
                         catch
                         { }
