@@ -855,9 +855,9 @@ namespace Common
             if (inputBuffer == null || resultBuffer == null)
                 return false;
 
-            // The bounds are 8 to 16384 unless allowBigSize is set. The size must be even so it
-            // splits into complex pairs.
-            if (size < 8 || (!allowBigSize && size > 16384))
+            // The bounds are 8 to 16384, or 32768 with allowBigSize, the most that the 64-entry
+            // bitIndex table serves. The size must be even so it splits into complex pairs.
+            if (size < 8 || (!allowBigSize && size > 16384) || size > 32768)
                 return false;
 
             if (size % 2 != 0)
@@ -909,7 +909,7 @@ namespace Common
             if (inputBuffer == null || resultBuffer == null)
                 return false;
 
-            if (size < 8 || (!allowBigSize && size > 16384))
+            if (size < 8 || (!allowBigSize && size > 16384) || size > 32768)
                 return false;
 
             if (size % 2 != 0)
@@ -1033,7 +1033,7 @@ namespace Common
             if (inputBufferx == null || inputBuffery == null || resultBuffer == null)
                 return false;
 
-            if (size < 8)
+            if (size < 8 || size > 16384)
                 return false;
 
             if (size % 2 != 0)
@@ -1102,10 +1102,15 @@ namespace Common
             if (size % 2 != 0)
                 return false;
 
-            // Only the twiddles are rebuilt. The trig tables and pFactor are left at their
-            // previous size.
+            // Rebuilds the trig tables and pFactor too, as the other paths that set _frameSize
+            // expect them at that size.
             if (size != _frameSize)
             {
+                _coData = new double[size];
+                _siData = new double[size];
+                GenerateFactorRealFFT(_coData, _siData, size);
+                _realBuffer = new double[size];
+                _imageBuffer = new double[size];
                 _frameSize = size;
                 twiddle = new double[size];
                 DSP_FFT_Gen_Twiddle(twiddle, size / 2);
@@ -1489,7 +1494,7 @@ namespace Common
                 i0--;
             }
             // j3 counts the leading zeros of n_max in 31 bits, minus 17. It shifts the looked-up
-            // index down to fit this transform length.
+            // index down to fit this transform length, or up for 16384 points.
             j3 = j3 - 17;
             if (n_minOver4 <= 4)
             {
@@ -1503,7 +1508,7 @@ namespace Common
                     j2 = brev[j6];
 
                     i5 = (j1 << 6) + j2;
-                    i5 = i5 >> j3;
+                    i5 = j3 < 0 ? i5 << -j3 : i5 >> j3;
                     k++;
                     x0r = ptr_xj[ptr1_i];
                     x0i = ptr_xj[ptr1_i + 1];
@@ -1690,7 +1695,7 @@ namespace Common
                     j2 = brev[j6];
 
                     i5 = (j1 << 6) + j2;
-                    i5 = i5 >> j3;
+                    i5 = j3 < 0 ? i5 << -j3 : i5 >> j3;
                     k++;
                     x0r = ptr_xj[ptr1_i];
                     x0i = ptr_xj[ptr1_i + 1];

@@ -87,6 +87,9 @@ namespace Common.Tests
                 signal[i] = 0.3 + Math.Sin(2 * Math.PI * 3 * i / size) + 0.5 * Math.Cos(2 * Math.PI * 40 * i / size + 1);
             var spectrum = new double[size];
             var back = new double[size];
+            // The MDA inverse at a new size leaves the tables fit for that size.
+            FFTWork.ComputeRealFFT_WithoutWin(new double[2 * size], new double[2 * size], 2 * size);
+            FFTWork.ComputeMDAIFFTReal(new double[size], new double[size], size);
 
             Assert.True(FFTWork.ComputeRealFFT_WithoutWin(spectrum, (double[])signal.Clone(), size));
             Assert.True(FFTWork.ComputeIFFTReal(spectrum, back, size));
@@ -96,27 +99,42 @@ namespace Common.Tests
             Assert.False(FFTWork.ComputeRealFFT_WithoutWin(new double[6], new double[6], 6));
             Assert.False(FFTWork.ComputeIFFTReal(new double[9], new double[9], 9));
             Assert.False(FFTWork.ComputeRealFFT_WithoutWin(new double[32768], new double[32768], 32768));
+            Assert.False(FFTWork.ComputeRealFFT_WithoutWin(new double[65536], new double[65536], 65536, true));
         }
 
         [Fact]
-        public void CorrelationPeaksAtTheDelay()
+        public void CorrelationAndCepstrumPeakAtTheDelay()
         {
-            const int size = 64;
-            var rnd = new Random(3);
-            var x = new double[size];
-            var y = new double[size];
-            for (int i = 0; i < size; i++)
-                x[i] = rnd.NextDouble() - 0.5;
-            for (int i = 0; i < size; i++)
-                y[(i + 5) % size] = x[i];
-            var result = new double[size];
+            foreach (int size in new[] { 64, 16384 })
+            {
+                var rnd = new Random(3);
+                var x = new double[size];
+                var y = new double[size];
+                for (int i = 0; i < size; i++)
+                    x[i] = rnd.NextDouble() - 0.5;
+                for (int i = 0; i < size; i++)
+                    y[(i + 5) % size] = x[i];
+                var result = new double[size];
 
-            Assert.True(FFTWork.ComputeCorrelation(result, x, y, size));
+                Assert.True(FFTWork.ComputeCorrelation(result, x, y, size));
+                Assert.Equal(5, Peak(result, 0));
 
-            int peak = 0;
-            for (int i = 1; i < size; i++)
-                if (result[i] > result[peak]) peak = i;
-            Assert.Equal(5, peak);
+                // An echo at half strength 5 samples on shows in the cepstrum at 5.
+                var echo = new double[size];
+                echo[0] = 1;
+                echo[5] = 0.5;
+                Assert.True(FFTWork.ComputeRCeps(result, echo, size));
+                Assert.Equal(5, Peak(result, 1));
+            }
+            Assert.False(FFTWork.ComputeCorrelation(new double[32768], new double[32768], new double[32768], 32768));
+        }
+
+        static int Peak(double[] values, int from)
+        {
+            int peak = from;
+            for (int i = from + 1; i < values.Length / 2; i++)
+                if (values[i] > values[peak]) peak = i;
+            return peak;
         }
 
         [Fact]
