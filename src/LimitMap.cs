@@ -473,12 +473,12 @@ namespace Common
         }
 
         /// <summary>
-        /// MapStyle and SignalGUID are not copied, so the clone gets style 1 and a null guid. Both
-        /// clones share the same LimitUnit objects rather than copies of them.
+        /// Both clones share the same LimitUnit objects rather than copies of them.
         /// </summary>
         public object Clone()
         {
-            LimitMap limitMap = new LimitMap(this.signalName);
+            LimitMap limitMap = new LimitMap(this.signalName, this.signalGUID);
+            limitMap.style = this.style;
             limitMap.idLower = this.idLower;
             limitMap.idUpper = this.idUpper;
             limitMap.limitLower = this.limitLower;

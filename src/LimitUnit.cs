@@ -980,7 +980,7 @@ namespace Common
                     }
                     break;
                 case LimitApplyType.CrossPowerSpectrum:
-                    refVal = 5;
+                    refVal = 10;
                     if (specType == _SpectrumScalingType.EUPeak
                         || specType == _SpectrumScalingType.EUPeakPeak
                         || specType == _SpectrumScalingType.EURms)

@@ -168,8 +168,10 @@ namespace Common.Tests
             lower.guid = "GL-2";
 
             LimitMap back = LimitMap.LoadFromCSV(lines, ",", new List<LimitUnit> { lower, upper });
+            var copy = (LimitMap)map.Clone();
 
             Assert.Equal(new object[] { 0, "Ch1", "sig-1" }, new object[] { back.MapStyle, back.SignalName, back.SignalGUID });
+            Assert.Equal(new object[] { 0, "Ch1", "sig-1" }, new object[] { copy.MapStyle, copy.SignalName, copy.SignalGUID });
             Assert.Same(upper, back.UpperBoundary);
             Assert.Same(lower, back.LowerBoundary);
             Assert.Equal(new[] { "U", "gu-1", "L", "GL-2" }, new[] { back.UpLimit, back.UpID, back.LowLimit, back.LowID });
@@ -306,6 +308,10 @@ namespace Common.Tests
             saved = SaveForm(Curve(LimitApplyType.AutoPowerSpectrum, _SpectrumScalingType.EUPeak, 0, ComplexPart.Real, 2, 0), out after);
             Assert.Equal(2f, saved[0], 4);
             Assert.Equal(2f, after[0], 4);
+
+            // A cross power spectrum in EU^2 is power too: 20 dB is 100 (factor 10).
+            saved = SaveForm(Curve(LimitApplyType.CrossPowerSpectrum, _SpectrumScalingType.EURMS2, 1, ComplexPart.Real, 20, 0), out after);
+            Assert.Equal(100f, saved[0], 3);
 
             // Octave spectra use a 94 dB offset: 104 dB is 10^(10/10).
             saved = SaveForm(Curve(LimitApplyType.OctaveSpectrum, _SpectrumScalingType.EURMS2, 1, ComplexPart.Real, 104, 0), out after);
