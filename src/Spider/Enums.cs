@@ -430,15 +430,15 @@ namespace Common.Spider
 	                case MeasurementConfigTypeEx.DSA_PowerSystemStabilizer:
 	                    return MeasurementConfigType.DSA_PowerSystemStabilizer;
 
+	                // DSA_SineReduction runs as a sine test; GetMCExTypeByMCType tells it apart
+	                // by the DSA_SineReduction option flag.
+	                case MeasurementConfigTypeEx.DSA_SineReduction:
 	                case MeasurementConfigTypeEx.VCS_Sine:
 	                    return MeasurementConfigType.VCS_Sine;
 	                case MeasurementConfigTypeEx.VCS_RSTD:
 	                    return MeasurementConfigType.VCS_RSTD;
 	                case MeasurementConfigTypeEx.VCS_BFT:
 	                    return MeasurementConfigType.VCS_BFT;
-                    // Both sine reduction variants share one basic type. The distinction survives
-                    // only if the caller also keeps the option flag.
-                    case MeasurementConfigTypeEx.DSA_SineReduction:
 	                case MeasurementConfigTypeEx.VCS_SineReduction:
 	                    return MeasurementConfigType.VCS_SineReduction;
 	                case MeasurementConfigTypeEx.VCS_Random:
@@ -630,9 +630,7 @@ namespace Common.Spider
 	                        return MeasurementConfigTypeEx.VCS_RSTD;
 	                    }
 	                    // This is the only way to reach DSA_SineReduction. The forward map sends
-	                    // DSA_SineReduction to VCS_SineReduction, and VCS_SineReduction maps back
-	                    // to VCS_SineReduction, so a round trip through the basic type does not
-	                    // restore DSA_SineReduction.
+	                    // DSA_SineReduction to VCS_Sine, so the flag restores it.
 	                    if ((optionContainer & (int) (ExtensionOptionFlag.DSA_SineReduction)) == (int)(ExtensionOptionFlag.DSA_SineReduction))
 	                    {
 	                        return MeasurementConfigTypeEx.DSA_SineReduction;
