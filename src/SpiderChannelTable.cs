@@ -120,8 +120,9 @@ namespace Common
                 XmlNodeList channelTableElemNodes = channelElementsNode.SelectNodes(CommonConstant.elem_HardwareInfoChannelElement);
                 if (channelTableElemNodes != null)
                 {
-                    // The element count comes from the XML, not the array, so the XML must hold no
-                    // more channel nodes than ChannelTableElems.Length.
+                    // The element count comes from the XML, not the array: the array grows to hold
+                    // more channel nodes, whose new slots hold default structs.
+                    if (channelTableElemNodes.Count > ChannelTableElems.Length) Array.Resize(ref ChannelTableElems, channelTableElemNodes.Count);
                     for (int i = 0; i < channelTableElemNodes.Count; i++)
                     {
                         XmlNode channelNode = channelTableElemNodes[i];

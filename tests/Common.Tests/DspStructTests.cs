@@ -518,6 +518,9 @@ namespace Common.Tests
             table.SaveToXML(node);
             var fromXml = new SpiderChannelTable(2);
             fromXml.LoadFromXML(node);
+            // A table saved with more channels than the loading one has grows to hold them.
+            var fromSmaller = new SpiderChannelTable(1);
+            fromSmaller.LoadFromXML(node);
             SpiderChannelTableElem elem = table.ChannelTableElems[1];
             var fromWrap = new SpiderChannelTableElem();
             fromWrap.SetChannelTableElem(elem.WrapElem, Encoding.ASCII.GetBytes("Rear"),
@@ -530,6 +533,7 @@ namespace Common.Tests
             Assert.Equal(table.ChannelTableElems, fromDsp.ChannelTableElems);
             Assert.Equal(table.ChannelHeader, fromXml.ChannelHeader);
             Assert.Equal(table.ChannelTableElems, fromXml.ChannelTableElems);
+            Assert.Equal(table.ChannelTableElems, fromSmaller.ChannelTableElems);
             Assert.Equal(elem, fromWrap);
             Assert.Equal(elem.Size - 3 * CommonConstant.MAX_STR_LEN, Marshal.SizeOf(typeof(SpiderChannelTableElemWrap)));
         }
