@@ -54,9 +54,10 @@ namespace Common
         }
         /// <summary>
         /// Appends milliseconds to the long time pattern. For example, "HH:mm:ss" becomes
-        /// "HH:mm:ss.fff", which formats as "14:05:09.123".
+        /// "HH:mm:ss.fff", which formats as "14:05:09.123". With no long time pattern set, the
+        /// regional one is used.
         /// </summary>
-        public static string MillisecondFormat => $"{LongTimeFormat}.fff";
+        public static string MillisecondFormat => $"{(string.IsNullOrWhiteSpace(LongTimeFormat) ? DateTimeFormatInfo.CurrentInfo.LongTimePattern : LongTimeFormat)}.fff";
         public static string MillisecondWithoutTTFormat => $"{LongTimeWithoutTTFormat}.fff";
         public static string LongDateTimeFormat => $"{LongDateFormat} {LongTimeFormat}";
         public static string LongDateTimeMsFormat => $"{LongDateFormat} {LongTimeFormat}.fff";

@@ -128,6 +128,11 @@ namespace Common.Tests
             Assert.Equal("dd.MM.yyyy", DateTimeFormatHelper.GetShortDateItems().First());
             Assert.Contains("tt h:mm", DateTimeFormatHelper.GetShortTimeItems("jp"));
             Assert.Equal(new[] { "MMMM d,yyyy", "d MMMMM,yyyy" }, DateTimeFormatHelper.GetLongDateItems("en-US"));
+
+            // With no long time pattern set, milliseconds follow the regional long time.
+            DateTimeFormatHelper.UpdateDateTimeFormatSetting("ru", false, "dd.MM.yyyy", "", "HH:mm", "");
+            var time = new DateTime(2024, 1, 5, 10, 30, 15, 123);
+            Assert.Equal(time.ToLongTimeString() + ".123", time.ToLongTime(withMs: true));
         }
     }
 }
